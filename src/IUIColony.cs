@@ -1,0 +1,5 @@
+public interface IUIColony
+{
+    void init();
+    void refresh();
+}

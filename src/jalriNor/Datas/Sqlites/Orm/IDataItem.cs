@@ -1,0 +1,7 @@
+namespace jalriNor.Datas.Sqlites.Orm
+{
+    public interface IDataItem<IdType>
+    {
+        IdType DataId { get; set; }        
+    }
+}
