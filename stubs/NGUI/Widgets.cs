@@ -1,0 +1,59 @@
+// Stand-in for NGUI's widgets (UIWidget, UILabel, UISprite, UITexture, UIAtlas, UIAnchor,
+// UIStretch): they hold what the game sets and reads, and draw nothing.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+    public Color color = Color.white;
+    public Pivot pivot = Pivot.Center;
+    public int depth;
+    public int width = 100, height = 100;
+    public float alpha { get { return color.a; } set { color.a = value; } }
+    public virtual void MakePixelPerfect() { }
+}
+
+public class UILabel : UIWidget
+{
+    public string text = "";
+}
+
+public class UISpriteData
+{
+    public string name;
+}
+
+/// <summary>A blank atlas: there is no art, so it holds no sprites.</summary>
+public class UIAtlas : MonoBehaviour
+{
+    public UISpriteData GetSprite(string name) { return null; }
+}
+
+public class UISprite : UIWidget
+{
+    public string spriteName = "";
+    public UIAtlas atlas = new UIAtlas();
+    public float fillAmount = 1f;
+}
+
+public class UITexture : UIWidget
+{
+    public Texture mainTexture;
+}
+
+public class UIAnchor : MonoBehaviour
+{
+    public enum Side { BottomLeft, Left, TopLeft, Top, TopRight, Right, BottomRight, Bottom, Center }
+    public Camera uiCamera;
+    public GameObject container;
+    public Side side = Side.Center;
+    public Vector2 relativeOffset = Vector2.zero;
+}
+
+public class UIStretch : MonoBehaviour
+{
+    public enum Style { None, Horizontal, Vertical, Both, BasedOnHeight }
+    public Camera uiCamera;
+    public Style style = Style.None;
+    public Vector2 relativeSize = Vector2.one;
+}
