@@ -1,3 +1,4 @@
+using jalriNor.Unity;
 using UnityEngine;
 
 public class SettingUIManger : UIMangerBase

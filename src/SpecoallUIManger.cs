@@ -1,3 +1,4 @@
+using jalriNor.Unity;
 using UnityEngine;
 using jalriNor.Excel;
 using System.Collections.Generic;

@@ -15,13 +15,13 @@ public abstract class UITweener : MonoBehaviour
     public float delay, duration = 1f;
     public bool ignoreTimeScale = true;
     public Action onFinished;
-    float factor, started = -1f;
+    float factor, elapsed = -1f;
     int direction = 1;
 
     public float tweenFactor { get { return factor; } set { factor = Mathf.Clamp01(value); Sample(factor); } }
 
     public void SetEase(Ease value) { ease = value; }
-    public void ResetToBeginning() { factor = direction > 0 ? 0 : 1; started = -1f; Sample(factor); }
+    public void ResetToBeginning() { factor = direction > 0 ? 0 : 1; elapsed = -1f; Sample(factor); }
     public void Play(bool forward) { direction = forward ? 1 : -1; enabled = true; }
     public void PlayForward() { Play(true); }
     public void PlayReverse() { Play(false); }
@@ -29,9 +29,9 @@ public abstract class UITweener : MonoBehaviour
     protected virtual void Update()
     {
         float dt = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        if (started < 0) started = 0;
-        started += dt;
-        if (started < delay) return;
+        if (elapsed < 0) elapsed = 0;
+        elapsed += dt;
+        if (elapsed < delay) return;
         factor += direction * (duration > 0 ? dt / duration : 1f);
         if (style == Style.Loop && factor > 1) factor -= 1;
         else if (style == Style.PingPong && (factor > 1 || factor < 0)) { direction = -direction; factor = Mathf.Clamp01(factor); }

@@ -39,6 +39,7 @@ public class UISprite : UIWidget
 public class UITexture : UIWidget
 {
     public Texture mainTexture;
+    public Material material = new Material();
 }
 
 public class UIAnchor : MonoBehaviour
@@ -48,6 +49,8 @@ public class UIAnchor : MonoBehaviour
     public GameObject container;
     public Side side = Side.Center;
     public Vector2 relativeOffset = Vector2.zero;
+    /// <summary>Places the widget again after its offset changed; there is no screen to place it on.</summary>
+    public void rePosition() { }
 }
 
 public class UIStretch : MonoBehaviour
@@ -56,4 +59,6 @@ public class UIStretch : MonoBehaviour
     public Camera uiCamera;
     public Style style = Style.None;
     public Vector2 relativeSize = Vector2.one;
+    /// <summary>Sizes the widget again after its relative size changed; there is no screen to size it on.</summary>
+    public void Resize() { }
 }

@@ -56,7 +56,9 @@ namespace UnityEngine
         public Texture mainTexture;
         public Vector2 mainTextureOffset;
         public Vector2 mainTextureScale = Vector2.one;
+        public readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
         public void SetColor(string propertyName, Color value) { color = value; }
+        public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
         public void SetTextureOffset(string propertyName, Vector2 offset) { mainTextureOffset = offset; }
     }
 

@@ -18,6 +18,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
         public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float delay) { Play(); }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { }
@@ -29,6 +30,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public bool loop;
         public void Play() { isPlaying = true; }
+        public void Play(bool withChildren) { isPlaying = true; }
         public void Stop() { isPlaying = false; }
         public void Clear() { }
         public void Emit(int count) { }

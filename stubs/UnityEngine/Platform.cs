@@ -34,6 +34,7 @@ namespace UnityEngine
         }
         public static void Quit() { isQuitting = true; Debug.Log("Application.Quit"); }
         /// <summary>There are no scene files: the current scene stays, and OnLevelWasLoaded is sent to it.</summary>
+        public static AsyncOperation LoadLevelAsync(string name) { return LoadLevelAsync(0); }
         public static AsyncOperation LoadLevelAsync(int index)
         {
             foreach (GameObject go in Engine.AllObjects().ToArray())
