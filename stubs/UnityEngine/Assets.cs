@@ -23,11 +23,7 @@ namespace UnityEngine
                 case ".json":
                 case ".txt": return new TextAsset(File.ReadAllText(file)) { name = name };
                 case ".png": return new Texture2D(1, 1) { name = name };
-                case ".prefab":
-                    GameObject go = new GameObject(name);
-                    Engine.roots.Remove(go);
-                    go.placeholder = true;
-                    return go;
+                case ".prefab": return Engine.Placeholder(name);
                 default: return null;
             }
         }

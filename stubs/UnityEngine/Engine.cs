@@ -188,6 +188,15 @@ namespace UnityEngine
             return copy;
         }
 
+        /// <summary>A placeholder that stands for a prefab: not in the scene until instantiated.</summary>
+        public static GameObject Placeholder(string name)
+        {
+            GameObject go = new GameObject(name);
+            roots.Remove(go);
+            go.placeholder = true;
+            return go;
+        }
+
         internal static GameObject FindByPath(string path)
         {
             string[] parts = path.Trim('/').Split('/');

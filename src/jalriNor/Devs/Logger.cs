@@ -7,9 +7,12 @@ namespace jalriNor.Devs
     /// </summary>
     public static class Logger
     {
+        /// <summary>
+        /// An exception is logged by its message alone.
+        /// </summary>
         public static void D(object message)
         {
-            Debug.Log(message);
+            Debug.Log(message is System.Exception ? ((System.Exception)message).Message : message);
         }
 
         public static void E(object message)

@@ -1,0 +1,174 @@
+// The host's part: it makes the scene's root objects with the game's scripts that nothing else
+// creates (what the Unity scene holds), steps the frames and delivers the player's input.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+
+public static class Host
+{
+    /// <summary>Time a person takes between two inputs; NGUIClick ignores clicks closer than 0.3 s.</summary>
+    public const float SETTLE = 0.4f;
+
+    static readonly string[] Sounds = { "button", "open", "close", "coin", "hit", "win", "timeout", "done", "groud", "board" };
+    static readonly string[] Musics = { "main" };
+
+    /// <summary>Makes the scene, as Unity loads it: the objects are created inactive, filled, then woken.</summary>
+    public static void StartScene()
+    {
+        GameObject.Find("UI Root/Camera/Anchor");
+
+        GameObject sound = new GameObject("SoundManager");
+        sound.SetActive(false);
+        SoundManager soundManager = sound.AddComponent<SoundManager>();
+        soundManager.SoundSources = Sounds.Select(n => Source(sound, n)).ToList();
+        soundManager.MusicSources = Musics.Select(n => Source(sound, n)).ToList();
+
+        GameObject loader = new GameObject("SceneLoader");
+        loader.SetActive(false);
+        loader.AddComponent<SceneLoader>().scenes = Enumerable.Range(1, GameParameter.SCENE_COUNT).Select(i => Engine.Placeholder("Scene" + i)).ToArray();
+
+        GameObject camera = new GameObject("Main Camera");
+        camera.SetActive(false);
+        camera.AddComponent<Camera>();
+        camera.AddComponent<CameraLookAt>();
+
+        GameObject player = new GameObject("PlayerController");
+        player.SetActive(false);
+        player.AddComponent<PlayerController>();
+
+        GameObject trampoline = new GameObject("TrampolineController");
+        trampoline.SetActive(false);
+        trampoline.AddComponent<TrampolineController>();
+
+        GameObject ui = new GameObject("AllUIManger");
+        ui.SetActive(false);
+        ui.AddComponent<AllUIManger>();
+        ui.AddComponent<UIHandler>();
+        ui.AddComponent<GameUnityHandler>();
+
+        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, ui })
+        {
+            go.SetActive(true);
+        }
+    }
+
+    static AudioSource Source(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        AudioSource source = go.AddComponent<AudioSource>();
+        source.clip = new AudioClip { name = name };
+        return source;
+    }
+
+    /// <summary>Runs one command and gives what it prints.</summary>
+    public static string Run(string line)
+    {
+        string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0)
+        {
+            return "";
+        }
+        switch (words[0])
+        {
+            case "click":
+            case "press":
+            case "drag":
+                if (words.Length < 2) return "usage: " + words[0] + " NAME_OR_PATH";
+                GameObject go = GameObject.Find(words[1]);
+                if (!go.activeInHierarchy) return words[1] + " is not shown";
+                if (go.GetComponent<NGUIClick>() == null) go.AddComponent<NGUIClick>();
+                UICamera.hoveredObject = go;
+                if (words[0] == "click") UICamera.Click(go);
+                else if (words[0] == "drag") UICamera.Drag(go, new Vector2(float.Parse(words[2]), float.Parse(words[3])));
+                else
+                {
+                    UICamera.Press(go, true);
+                    Settle();
+                    UICamera.Press(go, false);
+                }
+                UICamera.hoveredObject = null;
+                Settle();
+                return "";
+            case "key":
+                Input.keysDown.Add(KeyCode.Escape);
+                Input.keysHeld.Add(KeyCode.Escape);
+                Frame();
+                Input.keysHeld.Remove(KeyCode.Escape);
+                Input.keysUp.Add(KeyCode.Escape);
+                Settle();
+                return "";
+            case "touch":
+                bool down = words.Length > 1 && words[1] == "down";
+                Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+                Input.mouseHeld[0] = down;
+                (down ? Input.mouseDown : Input.mouseUp)[0] = true;
+                Frame();
+                return "";
+            case "wait":
+                Run(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture));
+                return "";
+            case "show":
+                return Show();
+            default:
+                return "unknown command: " + words[0];
+        }
+    }
+
+    public static void Frame()
+    {
+        Engine.Step();
+        Input.EndFrame();
+    }
+
+    public static void Run(float seconds)
+    {
+        for (int i = (int)Math.Round(seconds / Time.frameStep); i > 0; i--)
+        {
+            Frame();
+        }
+    }
+
+    static void Settle()
+    {
+        Run(SETTLE);
+    }
+
+    /// <summary>The current screen and the text of every label shown.</summary>
+    public static string Show()
+    {
+        StringBuilder text = new StringBuilder("state: " + jalriNor.Unity.SingletonScript<DoodleGameUIManager>.Instance.CurrentStateKey);
+        foreach (GameObject go in Engine.AllObjects().Where(g => g.activeInHierarchy))
+        {
+            UILabel label = go.GetComponents<UILabel>().FirstOrDefault();
+            if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
+            {
+                text.Append("\n" + Path(go.transform) + ": " + label.text);
+            }
+        }
+        return text.ToString();
+    }
+
+    static string Path(Transform t)
+    {
+        return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+    }
+
+    public static void Main()
+    {
+        StartScene();
+        Frame();
+        Console.WriteLine("Flip Master: click NAME, press NAME, drag NAME DX DY, key escape, touch down|up, wait SECONDS, show, quit");
+        string line;
+        while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+        {
+            string output = Run(line);
+            if (output.Length > 0)
+            {
+                Console.WriteLine(output);
+            }
+        }
+    }
+}
