@@ -42,13 +42,18 @@ public static class Host
         trampoline.SetActive(false);
         trampoline.AddComponent<TrampolineController>();
 
+        GameObject game = new GameObject("GameManger");
+        game.SetActive(false);
+        game.AddComponent<GameManger>();
+        game.AddComponent<SceneChangeHelper>();
+
         GameObject ui = new GameObject("AllUIManger");
         ui.SetActive(false);
         ui.AddComponent<AllUIManger>();
         ui.AddComponent<UIHandler>();
         ui.AddComponent<GameUnityHandler>();
 
-        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, ui })
+        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, game, ui })
         {
             go.SetActive(true);
         }

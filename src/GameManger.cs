@@ -17,10 +17,10 @@ public class GameManger : SingletonScript<GameManger> {
 
     public enum GameModel
     {
-        drop_sth,
         obstacle,
         score,
         action,
+        drop_sth,
         Null
     }
 
