@@ -197,13 +197,14 @@ namespace UnityEngine
             return go;
         }
 
+        /// <summary>The object at that name or path; an active one before an inactive one.</summary>
         internal static GameObject FindByPath(string path)
         {
             string[] parts = path.Trim('/').Split('/');
-            foreach (GameObject go in AllObjects())
-                if (go.name == parts[0] && (parts.Length == 1 || go.transform.FindExisting(parts, 1) != null))
-                    return parts.Length == 1 ? go : go.transform.FindExisting(parts, 1).gameObject;
-            return null;
+            GameObject[] found = AllObjects().Where(go => go.name == parts[0])
+                .Select(go => parts.Length == 1 ? go : go.transform.FindExisting(parts, 1)?.gameObject)
+                .Where(go => go != null).ToArray();
+            return found.FirstOrDefault(go => go.activeInHierarchy) ?? found.FirstOrDefault();
         }
 
         internal static GameObject MakePlaceholderPath(string path)
