@@ -25,6 +25,17 @@ namespace FlipMaster.Tests
             Restart();
         }
 
+        /// <summary>A player past the tutorials, with today's daily reward taken and no offer running.</summary>
+        public static void Veteran()
+        {
+            NewGame();
+            Set(Data.tutorial_game, 6);
+            Set(Data.tutorial_shop, 7);
+            Set(Data.dailyIsReceived, 1);
+            Set(Data.isShowLTO, 0);
+            Restart();
+        }
+
         /// <summary>The game closed and opened again over the same data.</summary>
         public static void Restart()
         {
