@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using jalriNor.Unity;
 using UnityEngine;
+using Data = jalriNor.Unity.DataManger.DataType;
 
 namespace FlipMaster.Tests
 {
