@@ -13,11 +13,27 @@ public static class Host
 
     static readonly string[] Sounds = { "button", "open", "close", "coin", "hit", "win", "timeout", "done", "groud", "board" };
     static readonly string[] Musics = { "main" };
+    /// <summary>The carousels of the scene: the object with the PanelScroll and the name of its three panels.</summary>
+    static readonly string[][] Carousels =
+    {
+        new[] { "switchpanel/role_part/role_panels", "role_panel" },
+        new[] { "switchpanel/scene_part/scene_panels", "scene_panel" },
+        new[] { "switchpanel/trampoline_part/trampoline_panels", "trampoline_panel" },
+        new[] { "switchpanel/tricks_part", "trcik_group" },
+        new[] { "taskpanel/task_part/task_groups", "task_group" },
+    };
 
     /// <summary>Makes the scene, as Unity loads it: the objects are created inactive, filled, then woken.</summary>
     public static void StartScene()
     {
         GameObject.Find("UI Root/Camera/Anchor");
+        foreach (string[] carousel in Carousels)
+        {
+            GameObject go = GameObject.Find("UI Root/Camera/Anchor/" + carousel[0]);
+            go.SetActive(false);
+            go.AddComponent<PanelScroll>().panels = Enumerable.Range(1, 3).Select(i => go.transform.Find(carousel[1] + i).GetComponent<UIAnchor>()).ToArray();
+            go.SetActive(true);
+        }
 
         GameObject sound = new GameObject("SoundManager");
         sound.SetActive(false);
