@@ -67,9 +67,13 @@ public static class Host
         ui.SetActive(false);
         ui.AddComponent<AllUIManger>();
         ui.AddComponent<UIHandler>();
-        ui.AddComponent<GameUnityHandler>();
 
-        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, game, ui })
+        GameObject platform = new GameObject("_UnityHandler");
+        platform.SetActive(false);
+        platform.AddComponent<UnityHandler>();
+        platform.AddComponent<GameUnityHandler>();
+
+        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, game, platform, ui })
         {
             go.SetActive(true);
         }

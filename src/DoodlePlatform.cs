@@ -161,7 +161,16 @@ public class DoodlePlatform{
 	
 	public static void Purchase(int id)
 	{
-		UnityHandler.Instance.PurchaseSuccess(Convert.ToString(id));
+		try
+		{
+			AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");			
+			AndroidJavaObject obj_UnityActivity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");  
+			obj_UnityActivity.Call("purchase", id);			
+		}
+		catch(Exception e)
+		{
+			jalriNor.Devs.Logger.D(e);
+		}
 	}
 	
 	
