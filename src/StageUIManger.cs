@@ -254,6 +254,10 @@ public class StageUIManger : UIMangerBase
         // Pads the count to three digits: 7 becomes "007" and 42 becomes "042".
         starCount.text = pageStarCount<10?"00"+pageStarCount:(pageStarCount < 100?"0"+pageStarCount:""+pageStarCount);
         refreshEnergy();
+        if (isShowStageRed())
+        {
+            getStarReward();
+        }
         if (DataManger.Instance.getInt(DataManger.DataType.tutorial_game) == 1)
             AllUIManger.Instance.ShowTutorial(TutorialManger.TutorialType.stage, 1, true);
         else
@@ -328,6 +332,31 @@ public class StageUIManger : UIMangerBase
         // gotId is read as the number of tiers already claimed, so a larger reached count means a
         // reward is waiting.
         return index > gotId;
+    }
+    /// <summary>
+    /// Gives the next star reward tier: gold for "Coin", else the scene whose id price_id holds, and
+    /// shows it on the congratulation screen.
+    /// </summary>
+    private void getStarReward()
+    {
+        int gotId = DataManger.Instance.getInt(DataManger.DataType.starReward);
+        StarInfo reward = DataManger.Instance.getDBTable<StarInfo>()[gotId];
+        DataManger.Instance.setInt(DataManger.DataType.starReward, gotId + 1);
+        RewardUIManger.count = reward.count;
+        if (reward.price_id == "Coin")
+        {
+            GameManger.Instance.AddGold(reward.count, GameManger.ShoppingType.star_reward);
+            RewardUIManger.icon_name = RewardUIManger.gold;
+        }
+        else
+        {
+            SceneInfo scene = DataHelper.Instance.FindScene((int)float.Parse(reward.price_id, System.Globalization.CultureInfo.InvariantCulture));
+            scene.get = true;
+            DataManger.Instance.SaveDB(scene);
+            RewardUIManger.icon_name = RewardUIManger.scene;
+            RewardUIManger.reward_id = scene.id;
+        }
+        DoodleGameUIManager.Instance.Next(DoodleGameUIManager.STATE_CONGRATULATION);
     }
     /// <summary>
     /// 刷新能量相关
