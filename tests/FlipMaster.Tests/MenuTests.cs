@@ -80,11 +80,7 @@ namespace FlipMaster.Tests
             Veteran();
             Set(Data.levelUnlock, 9);
             Do("click main_stage_button", "click stage_level_info9", "wait 3", "click gaming1_tips_bg");
-            for (int i = 0; i < 4; i++)
-            {
-                Flip();
-            }
-            Do("wait 2");
+            FlipToTheEnd();
             Assert.Equal(DoodleGameUIManager.STATE_EXPERIENCE, Screen());
             Assert.Equal(0, Get(Data.playerTryout));
             int energy = Get(Data.energy);

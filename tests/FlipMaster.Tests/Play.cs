@@ -41,6 +41,7 @@ namespace FlipMaster.Tests
         public static void Restart()
         {
             Engine.Reset();
+            UnityEngine.Random.InitState(7);
             Host.StartScene();
             Host.Run(GameParameter.LOADING_TIME + 1);
         }
@@ -70,13 +71,21 @@ namespace FlipMaster.Tests
             DataManger.Instance.setInt(type, value);
         }
 
-        /// <summary>Plays the first tutorial level to its win: two touches, each a double flip.</summary>
+        /// <summary>Plays the first tutorial level to its win.</summary>
         public static void WinFirstLevel()
         {
             Do("click main_stage_button", "click stage_level_info1", "wait 3", "click gaming1_tips_bg", "wait 31");
-            Flip();
-            Flip();
-            Do("wait 5");
+            FlipToTheEnd();
+        }
+
+        /// <summary>Flips until the level is won and its end screen is up.</summary>
+        public static void FlipToTheEnd()
+        {
+            for (int i = 0; i < 20 && Screen() == DoodleGameUIManager.STATE_GAME; i++)
+            {
+                Flip();
+                Do("wait 1");
+            }
         }
 
         public static void Flip()

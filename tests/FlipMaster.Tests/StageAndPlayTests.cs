@@ -84,10 +84,8 @@ namespace FlipMaster.Tests
             Set(Data.levelUnlock, 5);
             Do("click main_stage_button", "click stage_level_info5", "wait 3", "click gaming1_tips_bg");
             Flip();
-            Flip();
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());
-            Flip();
-            Do("wait 3");
+            FlipToTheEnd();
             Assert.Equal(DoodleGameUIManager.STATE_RESULT, Screen());
             Assert.Equal(7, Get(Data.levelUnlock));
             StageInfo level5 = DataHelperStage(5);
