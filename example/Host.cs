@@ -35,48 +35,37 @@ public static class Host
             go.SetActive(true);
         }
 
-        GameObject sound = new GameObject("SoundManager");
-        sound.SetActive(false);
-        SoundManager soundManager = sound.AddComponent<SoundManager>();
-        soundManager.SoundSources = Sounds.Select(n => Source(sound, n)).ToList();
-        soundManager.MusicSources = Musics.Select(n => Source(sound, n)).ToList();
-
-        GameObject loader = new GameObject("SceneLoader");
-        loader.SetActive(false);
-        loader.AddComponent<SceneLoader>().scenes = Enumerable.Range(1, GameParameter.SCENE_COUNT).Select(i => Engine.Placeholder("Scene" + i)).ToArray();
-
-        GameObject camera = new GameObject("Main Camera");
-        camera.SetActive(false);
-        camera.AddComponent<Camera>();
-        camera.AddComponent<CameraLookAt>();
-
-        GameObject player = new GameObject("PlayerController");
-        player.SetActive(false);
-        player.AddComponent<PlayerController>();
-
-        GameObject trampoline = new GameObject("TrampolineController");
-        trampoline.SetActive(false);
-        trampoline.AddComponent<TrampolineController>();
-
-        GameObject game = new GameObject("GameManger");
-        game.SetActive(false);
-        game.AddComponent<GameManger>();
-        game.AddComponent<SceneChangeHelper>();
-
-        GameObject ui = new GameObject("AllUIManger");
-        ui.SetActive(false);
-        ui.AddComponent<AllUIManger>();
-        ui.AddComponent<UIHandler>();
-
-        GameObject platform = new GameObject("_UnityHandler");
-        platform.SetActive(false);
-        platform.AddComponent<UnityHandler>();
-        platform.AddComponent<GameUnityHandler>();
-
-        foreach (GameObject go in new[] { sound, loader, camera, player, trampoline, game, platform, ui })
+        GameObject sound = SceneObject("SoundManager", typeof(SoundManager));
+        sound.GetComponent<SoundManager>().SoundSources = Sounds.Select(n => Source(sound, n)).ToList();
+        sound.GetComponent<SoundManager>().MusicSources = Musics.Select(n => Source(sound, n)).ToList();
+        GameObject loader = SceneObject("SceneLoader", typeof(SceneLoader));
+        loader.GetComponent<SceneLoader>().scenes = Enumerable.Range(1, GameParameter.SCENE_COUNT).Select(i => Engine.Placeholder("Scene" + i)).ToArray();
+        GameObject[] scene =
+        {
+            sound, loader,
+            SceneObject("Main Camera", typeof(Camera), typeof(CameraLookAt)),
+            SceneObject("PlayerController", typeof(PlayerController)),
+            SceneObject("TrampolineController", typeof(TrampolineController)),
+            SceneObject("GameManger", typeof(GameManger), typeof(SceneChangeHelper)),
+            SceneObject("_UnityHandler", typeof(UnityHandler), typeof(GameUnityHandler)),
+            SceneObject("AllUIManger", typeof(AllUIManger), typeof(UIHandler)),
+        };
+        foreach (GameObject go in scene)
         {
             go.SetActive(true);
         }
+    }
+
+    /// <summary>A scene object with its scripts, inactive until the whole scene is made.</summary>
+    static GameObject SceneObject(string name, params Type[] scripts)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        foreach (Type script in scripts)
+        {
+            go.AddComponent(script);
+        }
+        return go;
     }
 
     static AudioSource Source(GameObject parent, string name)

@@ -5,11 +5,9 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
     public enum Style { Once, Loop, PingPong }
     public enum Ease { Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad }
 
-    public Method method = Method.Linear;
     public Ease ease = Ease.Linear;
     public Style style = Style.Once;
     public float delay, duration = 1f;
@@ -18,13 +16,10 @@ public abstract class UITweener : MonoBehaviour
     float factor, elapsed = -1f;
     int direction = 1;
 
-    public float tweenFactor { get { return factor; } set { factor = Mathf.Clamp01(value); Sample(factor); } }
 
     public void SetEase(Ease value) { ease = value; }
     public void ResetToBeginning() { factor = direction > 0 ? 0 : 1; elapsed = -1f; Sample(factor); }
     public void Play(bool forward) { direction = forward ? 1 : -1; enabled = true; }
-    public void PlayForward() { Play(true); }
-    public void PlayReverse() { Play(false); }
 
     protected virtual void Update()
     {

@@ -4,13 +4,9 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
-    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
     public Color color = Color.white;
-    public Pivot pivot = Pivot.Center;
-    public int depth;
     public int width = 100, height = 100;
     public float alpha { get { return color.a; } set { color.a = value; } }
-    public virtual void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget
@@ -33,7 +29,6 @@ public class UISprite : UIWidget
 {
     public string spriteName = "";
     public UIAtlas atlas = new UIAtlas();
-    public float fillAmount = 1f;
 }
 
 public class UITexture : UIWidget
@@ -44,10 +39,6 @@ public class UITexture : UIWidget
 
 public class UIAnchor : MonoBehaviour
 {
-    public enum Side { BottomLeft, Left, TopLeft, Top, TopRight, Right, BottomRight, Bottom, Center }
-    public Camera uiCamera;
-    public GameObject container;
-    public Side side = Side.Center;
     public Vector2 relativeOffset = Vector2.zero;
     /// <summary>Places the widget again after its offset changed; there is no screen to place it on.</summary>
     public void rePosition() { }
@@ -55,10 +46,7 @@ public class UIAnchor : MonoBehaviour
 
 public class UIStretch : MonoBehaviour
 {
-    public enum Style { None, Horizontal, Vertical, Both, BasedOnHeight }
-    public Camera uiCamera;
-    public Style style = Style.None;
-    public Vector2 relativeSize = Vector2.one;
+    public Vector2 relativeSize = new Vector2(1, 1);
     /// <summary>Sizes the widget again after its relative size changed; there is no screen to size it on.</summary>
     public void Resize() { }
 }

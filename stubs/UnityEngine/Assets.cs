@@ -50,12 +50,9 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Texture mainTexture;
-        public Vector2 mainTextureOffset;
-        public Vector2 mainTextureScale = Vector2.one;
         public readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
         public void SetColor(string propertyName, Color value) { color = value; }
         public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
-        public void SetTextureOffset(string propertyName, Vector2 offset) { mainTextureOffset = offset; }
     }
 
     public class Renderer : Component
@@ -63,7 +60,6 @@ namespace UnityEngine
         public bool enabled = true;
         public Material material = new Material();
         public Material sharedMaterial { get { return material; } set { material = value; } }
-        public int lightmapIndex = -1;
     }
 
     public class MeshRenderer : Renderer { }
@@ -71,15 +67,12 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main { get { return Object.FindObjectOfType<Camera>(); } }
-        public float fieldOfView = 60f;
         public Vector3 WorldToScreenPoint(Vector3 position) { return new Vector3(Screen.width / 2f + position.x, Screen.height / 2f + position.y, position.z); }
-        public Vector3 ScreenToWorldPoint(Vector3 position) { return new Vector3(position.x - Screen.width / 2f, position.y - Screen.height / 2f, position.z); }
-        public Ray ScreenPointToRay(Vector3 position) { return new Ray(ScreenToWorldPoint(position), Vector3.forward); }
     }
 
     public sealed class LightmapData
     {
-        public Texture2D lightmapFar, lightmapNear, lightmapColor, lightmapDir;
+        public Texture2D lightmapFar;
     }
 
     public static class LightmapSettings

@@ -218,8 +218,6 @@ namespace UnityEngine
         /// <summary>Runs one frame of Time.deltaTime: Start, FixedUpdate steps, Update, Invoke, coroutines, LateUpdate, then Destroy.</summary>
         public static void Step()
         {
-            Time.frameCount++;
-            Time.unscaledTime += Time.frameStep;
             Time.realtimeSinceStartup += Time.frameStep;
             Time.time += Time.deltaTime;
             List<Behaviour> live = Live();
@@ -295,8 +293,6 @@ namespace UnityEngine
         public static float fixedDeltaTime = 0.02f;
         public static float unscaledDeltaTime { get { return frameStep; } }
         public static float time { get; internal set; }
-        public static float unscaledTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
-        public static int frameCount { get; internal set; }
     }
 }

@@ -10,18 +10,12 @@ namespace UnityEngine
         public Vector3 velocity, angularVelocity;
         public float mass = 1f, drag, angularDrag = 0.05f;
         public bool useGravity = true, isKinematic, freezeRotation;
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode) { velocity += Change(force, mode); }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
         public void AddTorque(Vector3 torque) { AddTorque(torque, ForceMode.Force); }
         public void AddTorque(Vector3 torque, ForceMode mode) { angularVelocity += Change(torque, mode); }
-        public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { AddTorque(transform.rotation * torque, mode); }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
 
         Vector3 Change(Vector3 v, ForceMode mode)
         {
@@ -49,13 +43,12 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true, isTrigger;
-        public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
         public Vector3 ClosestPointOnBounds(Vector3 position) { return transform.position; }
     }
 
     public class BoxCollider : Collider
     {
-        public Vector3 center, size = Vector3.one;
+        public Vector3 size = Vector3.one;
     }
 
     public class Collision
@@ -63,8 +56,6 @@ namespace UnityEngine
         public Collider collider;
         public GameObject gameObject { get { return collider.gameObject; } }
         public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-        public Vector3 relativeVelocity;
     }
 
     public struct JointLimits { public float min, max, bounciness; }
@@ -76,7 +67,6 @@ namespace UnityEngine
         public JointSpring spring;
         public bool useLimits, useSpring;
         public Vector3 axis = Vector3.right;
-        public Rigidbody connectedBody;
     }
 
     public struct Ray
@@ -88,8 +78,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public Vector3 point, normal;
-        public float distance;
         public Transform transform { get { return collider?.transform; } }
     }
 

@@ -8,18 +8,13 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { WindowsEditor, OSXEditor, LinuxPlayer, Android, IPhonePlayer }
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone = true;
-        public float progress = 1f;
-        public bool allowSceneActivation = true;
     }
 
     public static class Application
     {
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isQuitting { get; private set; }
         /// <summary>The folder named by UNITY_PERSISTENT_DATA_PATH, else ./PersistentData; made on first use.</summary>
         public static string persistentDataPath
@@ -47,10 +42,8 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogError(object message) { Console.WriteLine("Error: " + message); }
         public static void LogException(Exception e) { Console.WriteLine("Exception: " + e); }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
     /// <summary>Kept in a file in Application.persistentDataPath, one "key\ttype\tvalue" line each.</summary>
@@ -93,8 +86,6 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue = 0f) { return Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
     }
 
     public enum KeyCode { None, Escape, Space, Return, Backspace, Menu }
@@ -102,7 +93,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
         public Vector2 deltaPosition;
         public TouchPhase phase;
@@ -115,13 +105,11 @@ namespace UnityEngine
         public static readonly bool[] mouseDown = new bool[3], mouseHeld = new bool[3], mouseUp = new bool[3];
         public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), keysHeld = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
         public static readonly List<Touch> touches = new List<Touch>();
-        public static bool multiTouchEnabled = true;
 
         public static bool GetMouseButtonDown(int button) { return mouseDown[button]; }
         public static bool GetMouseButton(int button) { return mouseHeld[button]; }
         public static bool GetMouseButtonUp(int button) { return mouseUp[button]; }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-        public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
@@ -139,17 +127,12 @@ namespace UnityEngine
     {
         public static int width = 1280;
         public static int height = 720;
-        public static int sleepTimeout;
     }
 
-    public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public static class SystemInfo
     {
         public static string deviceModel { get { return "Host"; } }
-        public static string deviceUniqueIdentifier { get { return Environment.MachineName; } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-        public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >> 20); } }
     }
 
     /// <summary>The Java bridge exists only on Android: elsewhere it throws, as Unity's does.</summary>
@@ -159,8 +142,6 @@ namespace UnityEngine
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return default(T); }
         public T GetStatic<T>(string fieldName) { return default(T); }
-        public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
         public void Dispose() { }
     }
 
