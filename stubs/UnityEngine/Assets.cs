@@ -66,7 +66,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main { get { return Object.FindObjectOfType<Camera>(); } }
         public Vector3 WorldToScreenPoint(Vector3 position) { return new Vector3(Screen.width / 2f + position.x, Screen.height / 2f + position.y, position.z); }
     }
 

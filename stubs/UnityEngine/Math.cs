@@ -109,14 +109,6 @@ namespace UnityEngine
             float dot = Math.Min(Math.Abs(a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w), 1f);
             return (float)(Math.Acos(dot) * 2 * Mathf.Rad2Deg);
         }
-        public static Quaternion LookRotation(Vector3 forward)
-        {
-            forward = forward.normalized;
-            if (forward == Vector3.zero) return identity;
-            float yaw = (float)(Math.Atan2(forward.x, forward.z) * Mathf.Rad2Deg);
-            float pitch = (float)(-Math.Asin(Mathf.Clamp(forward.y, -1, 1)) * Mathf.Rad2Deg);
-            return Euler(pitch, yaw, 0);
-        }
         public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
         {
             t = Mathf.Clamp01(t);
@@ -178,8 +170,6 @@ namespace UnityEngine
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float Sin(float f) { return (float)Math.Sin(f); }
         public static float Cos(float f) { return (float)Math.Cos(f); }
-        public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-        public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
     }
 
