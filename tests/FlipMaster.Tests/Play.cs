@@ -66,6 +66,11 @@ namespace FlipMaster.Tests
             return DataManger.Instance.getInt(type);
         }
 
+        public static jalriNor.Excel.Achievement Task(TaskStatistics.ITEM item)
+        {
+            return DataManger.Instance.getDBTable<jalriNor.Excel.Achievement>().Find(a => a.id == (int)item);
+        }
+
         public static void Set(DataManger.DataType type, int value)
         {
             DataManger.Instance.setInt(type, value);

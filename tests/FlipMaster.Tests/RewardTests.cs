@@ -10,11 +10,6 @@ namespace FlipMaster.Tests
 {
     public class RewardTests
     {
-        static Achievement Task(TaskStatistics.ITEM item)
-        {
-            return DataManger.Instance.getDBTable<Achievement>().Find(a => a.id == (int)item);
-        }
-
         static void SecondsAgo(Data type, int seconds)
         {
             DataManger.Instance.setLong(type, DateTime.UtcNow.Ticks - TimeSpan.TicksPerSecond * seconds);

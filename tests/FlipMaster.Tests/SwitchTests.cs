@@ -8,11 +8,6 @@ namespace FlipMaster.Tests
 {
     public class SwitchTests
     {
-        static Achievement Task(int id)
-        {
-            return DataManger.Instance.getDBTable<Achievement>().Find(a => a.id == id);
-        }
-
         [Fact]
         public void ACharacterIsBoughtWithGoldThenSelected()
         {
@@ -21,7 +16,7 @@ namespace FlipMaster.Tests
             Do("click main_home_button", "wait 1", "click role_right_button", "wait 1", "click role_buy_button");
             Assert.Equal(0, Get(Data.gold));
             Assert.True(DataHelper.Instance.FindPlayer(2).get);
-            Assert.Equal(2, Task((int)TaskStatistics.ITEM.RoleCollecter).CurPha);
+            Assert.Equal(2, Task(TaskStatistics.ITEM.RoleCollecter).CurPha);
             Do("click role_select_button");
             Assert.Equal(2, Get(Data.currentCharacter));
         }
@@ -46,7 +41,7 @@ namespace FlipMaster.Tests
             Do("click main_home_button", "wait 1", "click trampoline_toolbar", "click trampoline_right_button", "wait 1", "click trampoline_buy_button");
             Assert.Equal(5, Get(Data.gold));
             Assert.True(DataHelper.Instance.FindTrampoline(2).get);
-            Assert.Equal(1, Task((int)TaskStatistics.ITEM.RichOne).CurPha);
+            Assert.Equal(1, Task(TaskStatistics.ITEM.RichOne).CurPha);
             Do("click trampoline_select_button", "click scene_trampoline_lolor3");
             Assert.Equal(2, Get(Data.currentTrampoline));
             Assert.Equal(3, DataHelper.Instance.FindTrampoline(2).color);
