@@ -90,13 +90,14 @@ public static class Host
             case "click":
             case "press":
             case "drag":
-                if (words.Length < 2) return "usage: " + words[0] + " NAME_OR_PATH";
-                GameObject go = GameObject.Find(words[1]);
-                if (!go.activeInHierarchy) return words[1] + " is not shown";
+                string name = string.Join(" ", words.Skip(1).SkipLast(words[0] == "drag" ? 2 : 0));
+                if (name.Length == 0) return "usage: " + words[0] + " NAME_OR_PATH";
+                GameObject go = GameObject.Find(name);
+                if (!go.activeInHierarchy) return name + " is not shown";
                 if (go.GetComponent<NGUIClick>() == null) go.AddComponent<NGUIClick>();
                 UICamera.hoveredObject = go;
                 if (words[0] == "click") UICamera.Click(go);
-                else if (words[0] == "drag") UICamera.Drag(go, new Vector2(float.Parse(words[2]), float.Parse(words[3])));
+                else if (words[0] == "drag") UICamera.Drag(go, new Vector2(float.Parse(words[^2]), float.Parse(words[^1])));
                 else
                 {
                     UICamera.Press(go, true);
@@ -176,7 +177,7 @@ public static class Host
         Frame();
         Console.WriteLine("Flip Master: click NAME, press NAME, drag NAME DX DY, key escape, touch down|up, wait SECONDS, show, quit");
         string line;
-        while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+        while (!Application.isQuitting && (line = Console.ReadLine()) != null && line.Trim() != "quit")
         {
             string output = Run(line);
             if (output.Length > 0)
