@@ -24,7 +24,7 @@ namespace FlipMaster.Tests
         {
             Veteran();
             Assert.True(MusicPlaying());
-            Do("click main_setting_button", "click setting_music", "click setting_sound", "click setting_notification");
+            Do("click main_setting_button", "click UI Root/Camera/Anchor/settingpanel/setting_music/setting_music", "click setting_sound", "click setting_notification");
             Assert.False(MusicPlaying());
             Assert.True(Shown("settingpanel/setting_music/setting_music/setting_music_off"));
             Restart();
@@ -95,7 +95,6 @@ namespace FlipMaster.Tests
         public void TheFirstPlayWalksThroughTheMainStageGameAndShopTutorials()
         {
             NewGame();
-            Do("click main_setting_button", "click setting_back_button");
             Assert.True(Shown("tutorialpanel/main_1"));
             Do("key escape");
             Assert.Equal(DoodleGameUIManager.STATE_MAIN, Screen());

@@ -38,6 +38,10 @@ namespace FlipMaster.Tests
             Assert.Equal(11, NeedUIManger.level_count);
             Do("click need_back_button");
             Assert.Equal(GameParameter.MAX_ENERGY, Get(Data.energy));
+            Do("click stage_level_info11", "click need_ok_button");
+            Assert.Equal(DoodleGameUIManager.STATE_SWITCH, Screen());
+            Assert.Equal("STARTER", Label("switchpanel/trampoline_part/trampoline_panels/trampoline_panel2/trampoline_trampoline1_record_txt"));
+            Do("key escape");
 
             Do("click stage_level_info1", "wait 3");
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());

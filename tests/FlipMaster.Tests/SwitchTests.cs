@@ -75,6 +75,8 @@ namespace FlipMaster.Tests
             Assert.Equal(2, Get(Data.currentScene));
             Do("wait 3");
             Assert.Equal(DoodleGameUIManager.STATE_SWITCH, Screen());
+            Do("key escape");
+            Assert.Equal(DoodleGameUIManager.STATE_MAIN, Screen());
         }
     }
 }

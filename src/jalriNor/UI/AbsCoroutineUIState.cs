@@ -5,8 +5,9 @@ using jalriNor.Unity;
 namespace jalriNor.UI
 {
     /// <summary>
-    /// An IUIState whose steps are coroutines: each runs on the Handler object, with onStart called
-    /// before it and onFinish after its last step.
+    /// An IUIState whose steps are coroutines: each runs on the Handler object from the next frame,
+    /// after the code that asked for the change has run and in the order the changes were asked
+    /// for, with onStart called before it and onFinish after its last step.
     /// </summary>
     public abstract class AbsCoroutineUIState : IUIState
     {
@@ -55,6 +56,7 @@ namespace jalriNor.UI
 
         private IEnumerator Steps(IEnumerator steps, Action onStart, Action onFinish)
         {
+            yield return null;
             if (onStart != null)
             {
                 onStart();

@@ -7,7 +7,8 @@ namespace jalriNor.UI
     /// <summary>
     /// State machine of the screens. Next makes the current state the new state's LastState, then the
     /// current state pushes out and the new one pushes in; Last pops back to LastState (or the named
-    /// state). The new state is current as soon as the change starts.
+    /// state). The new state is current as soon as the change starts. Going on to the state that the
+    /// current one came from is a return: it keeps where that state itself came from.
     /// </summary>
     public abstract class AbsUIManager<T> : SingletonScript<T>, IUIManager where T : AbsUIManager<T>
     {
@@ -64,7 +65,10 @@ namespace jalriNor.UI
                 return;
             }
             IUIState last = currentState;
-            uiState.LastState = last;
+            if (last == null || last.LastState != uiState)
+            {
+                uiState.LastState = last;
+            }
             currentState = uiState;
             Change(last, uiState, onLastStart, onLastFinish, onStart, onFinish, isParallel, true, messages);
         }
