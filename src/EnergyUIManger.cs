@@ -136,7 +136,7 @@ using TaskEngine;
                 }
                 else
                 {
-
+                    DoodlePlatform.Purchase(8);
                 }
                 break;
                 case "energy_add_button":

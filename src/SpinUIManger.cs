@@ -72,6 +72,7 @@ public class SpinUIManger : UIMangerBase
             return;
         }
         DataManger.Instance.setInt(DataManger.DataType.spin_count, DataManger.Instance.getInt(DataManger.DataType.spin_count) + 1);
+        TaskStatistics.Instance.AddValueImmediately(TaskStatistics.ITEM.SpinMaster, 1);
         Grant(Draw());
         refresh();
         DoodleGameUIManager.Instance.Next(DoodleGameUIManager.STATE_CONGRATULATION);

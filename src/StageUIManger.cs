@@ -254,7 +254,9 @@ public class StageUIManger : UIMangerBase
         // Pads the count to three digits: 7 becomes "007" and 42 becomes "042".
         starCount.text = pageStarCount<10?"00"+pageStarCount:(pageStarCount < 100?"0"+pageStarCount:""+pageStarCount);
         refreshEnergy();
-        if (isShowStageRed())
+        // Only while the stage is the screen shown: a change already asked for (the rate prompt
+        // over it) comes first, and the reward waits for the next time the stage shows.
+        if (isShowStageRed() && DoodleGameUIManager.Instance.CurrentState is StageState)
         {
             getStarReward();
         }

@@ -11,9 +11,11 @@ public class TaskStatistics : SingletonScript<TaskStatistics>
 {
     public enum ITEM
     {
+        Addictive = 1,
         StarChaser = 2,
         Trampoliner = 3,
         NeverGiveUp = 4,
+        SpinMaster = 5,
         FlipMaster = 6,
         LevelMax = 7,
         RoleCollecter = 8,

@@ -98,6 +98,9 @@ public class UIActionManger : SingletonScript<UIActionManger>
             yield return new WaitForSeconds(STAR_TIME);
             stars[i].SetActiveRecursively(true);
         }
+        // The badge comes a beat after the last star, after the screen has written the base
+        // reward and the gold picked up (1 s), so the label ends on the whole reward.
+        yield return new WaitForSeconds(STAR_TIME);
         firstClear.SetActiveRecursively(isFirst);
         rewardLabel.text = "+" + reward;
     }

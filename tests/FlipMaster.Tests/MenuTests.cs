@@ -58,7 +58,7 @@ namespace FlipMaster.Tests
         public void ReachingAStarTierGivesItsRewardOnce()
         {
             Veteran();
-            for (int level = 1; level <= 12; level++)
+            for (int level = 1; level <= 24; level++)
             {
                 StageInfo info = DataManger.Instance.getDBTable<StageInfo>().Find(s => s.Level == level);
                 info.star = info.mode == 0 ? 0 : 3;
@@ -69,9 +69,15 @@ namespace FlipMaster.Tests
             Assert.Equal(DoodleGameUIManager.STATE_CONGRATULATION, Screen());
             Assert.True(DataHelper.Instance.FindScene(2).get);
             Assert.Equal(1, Get(Data.starReward));
-            Do("click congratulation_back_button", "click rate_back_button", "click stage_back_bg", "click main_stage_button");
+            Do("click congratulation_back_button");
+            Assert.Equal(DoodleGameUIManager.STATE_RATE, Screen());
+            Do("click rate_back_button");
+            Assert.Equal(DoodleGameUIManager.STATE_CONGRATULATION, Screen());
+            Assert.Equal("500", Label("congratulationpanel/congratulation_item/congratulation_item_num"));
+            Assert.Equal(500, Get(Data.gold));
+            Do("click congratulation_ok_button", "click stage_back_bg", "click main_stage_button");
             Assert.Equal(DoodleGameUIManager.STATE_STAGE, Screen());
-            Assert.Equal(1, Get(Data.starReward));
+            Assert.Equal(2, Get(Data.starReward));
         }
 
         [Fact]

@@ -88,6 +88,7 @@ namespace FlipMaster.Tests
             Do("click main_spin_button", "click spin_button");
             Assert.Equal(DoodleGameUIManager.STATE_CONGRATULATION, Screen());
             Assert.NotEqual(0, DataManger.Instance.getLong(Data.spinTime));
+            Assert.Equal(1, Task(TaskStatistics.ITEM.SpinMaster).CurPha);
             Assert.True(RewardUIManger.count > 0);
             int gold = Get(Data.gold), energy = Get(Data.energy);
             Do("click congratulation_ok_button", "click congratulation_back_button", "click rate_back_button");
@@ -101,6 +102,7 @@ namespace FlipMaster.Tests
             Do("click store_back_button", "click spin_button");
             Assert.Equal(DoodleGameUIManager.STATE_CONGRATULATION, Screen());
             Assert.Equal(2, Get(Data.spin_count));
+            Assert.Equal(2, Task(TaskStatistics.ITEM.SpinMaster).CurPha);
             Assert.True(Get(Data.gold) < GameParameter.SPIN_COST || RewardUIManger.icon_name == RewardUIManger.gold);
         }
 
@@ -135,6 +137,9 @@ namespace FlipMaster.Tests
             Assert.Equal(1, Task(TaskStatistics.ITEM.Trampoliner).CurPha);
             Assert.Equal(1, Task(TaskStatistics.ITEM.LevelClear).CurPha);
             Assert.True(Task(TaskStatistics.ITEM.FlipMaster).CurPha > 0);
+            int minutes = Task(TaskStatistics.ITEM.Addictive).CurPha;
+            Do("wait 60");
+            Assert.Equal(minutes + 1, Task(TaskStatistics.ITEM.Addictive).CurPha);
 
             TaskStatistics.Instance.SetValueImmediately(TaskStatistics.ITEM.Trampoliner, 10);
             Set(Data.gold, 0);

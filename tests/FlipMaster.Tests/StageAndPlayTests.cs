@@ -87,14 +87,16 @@ namespace FlipMaster.Tests
             Veteran();
             Set(Data.levelUnlock, 5);
             Do("click main_stage_button", "click stage_level_info5", "wait 3", "click gaming1_tips_bg");
-            Flip();
+            Do("touch down", "wait 1", "touch up", "wait 0.3", "press action_icon1", "wait 3");
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());
             FlipToTheEnd();
             Assert.Equal(DoodleGameUIManager.STATE_RESULT, Screen());
             Assert.Equal(7, Get(Data.levelUnlock));
             StageInfo level5 = DataHelperStage(5);
-            Assert.InRange(level5.star, 1, 3);
-            Assert.Equal(level5.star == 3 ? 2 * level5.level_reward : level5.level_reward, Get(Data.gold));
+            Assert.Equal(3, level5.star);
+            Assert.True(Get(Data.gold) > 2 * level5.level_reward);
+            Do("wait 2");
+            Assert.Equal("+" + Get(Data.gold), Label("successpanel/success_success/success_coin/success_num"));
 
             Do("click success_replay", "wait 3");
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());
