@@ -44,7 +44,7 @@ public static class Host
         {
             sound, loader,
             SceneObject("Main Camera", typeof(Camera), typeof(CameraLookAt)),
-            SceneObject("PlayerController", typeof(PlayerController)),
+            SceneObject("PlayerController", typeof(PlayerController), typeof(PlayerExpTip)),
             SceneObject("TrampolineController", typeof(TrampolineController)),
             SceneObject("GameManger", typeof(GameManger), typeof(SceneChangeHelper)),
             SceneObject("_UnityHandler", typeof(UnityHandler), typeof(GameUnityHandler)),

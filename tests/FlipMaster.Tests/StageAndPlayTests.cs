@@ -86,6 +86,10 @@ namespace FlipMaster.Tests
         {
             Veteran();
             Set(Data.levelUnlock, 5);
+            RoleInfo nik = DataManger.Instance.getDBTable<RoleInfo>().Find(r => r.id == "RoleInfo_01");
+            nik.Exp = nik.Needed - 1;
+            DataManger.Instance.SaveDB(nik);
+            Restart();
             Do("click main_stage_button", "click stage_level_info5", "wait 3", "click gaming1_tips_bg");
             Do("touch down", "wait 1", "touch up", "wait 0.3", "press action_icon1", "wait 3");
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());
@@ -102,6 +106,10 @@ namespace FlipMaster.Tests
             Assert.Equal(DoodleGameUIManager.STATE_GAME, Screen());
             Assert.Equal(GameParameter.MAX_ENERGY - 2, Get(Data.energy));
             Assert.Equal(5, GameManger.Instance.GetCurrentLevelInfo().Level);
+            Restart();
+            nik = DataManger.Instance.getDBTable<RoleInfo>().Find(r => r.id == "RoleInfo_01");
+            Assert.Equal(2, nik.Level);
+            Assert.Equal(0, nik.Exp);
         }
 
         [Fact]
