@@ -77,6 +77,12 @@ namespace FlipMaster.Tests
             Assert.Equal(DoodleGameUIManager.STATE_SWITCH, Screen());
             Do("key escape");
             Assert.Equal(DoodleGameUIManager.STATE_MAIN, Screen());
+
+            Do("click main_home_button", "wait 1", "click scene_toolbar", "click scene_left_button", "wait 1", "click role_select_button");
+            Do("wait 1", "key escape", "wait 3");
+            Assert.Equal(DoodleGameUIManager.STATE_SWITCH, Screen());
+            Do("key escape", "wait 1");
+            Assert.Equal(DoodleGameUIManager.STATE_MAIN, Screen());
         }
     }
 }

@@ -8,7 +8,8 @@ namespace jalriNor.UI
     /// State machine of the screens. Next makes the current state the new state's LastState, then the
     /// current state pushes out and the new one pushes in; Last pops back to LastState (or the named
     /// state). The new state is current as soon as the change starts. Going on to the state that the
-    /// current one came from is a return: it keeps where that state itself came from.
+    /// current one came from is a return: it keeps where that state itself came from; going on to the
+    /// current state keeps its LastState as it was.
     /// </summary>
     public abstract class AbsUIManager<T> : SingletonScript<T>, IUIManager where T : AbsUIManager<T>
     {
@@ -65,7 +66,7 @@ namespace jalriNor.UI
                 return;
             }
             IUIState last = currentState;
-            if (last == null || last.LastState != uiState)
+            if (last != uiState && (last == null || last.LastState != uiState))
             {
                 uiState.LastState = last;
             }
