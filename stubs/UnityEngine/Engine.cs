@@ -258,12 +258,14 @@ namespace UnityEngine
             for (int i = (int)Math.Round(seconds / Time.frameStep); i > 0; i--) Step();
         }
 
-        /// <summary>Unloads the whole scene (OnDestroy runs) and reloads PlayerPrefs, as a restart of the player would.</summary>
+        /// <summary>Unloads the whole scene (OnDestroy runs), reloads PlayerPrefs and starts Time.time again at 0, as a restart of the player would.</summary>
         public static void Reset()
         {
             foreach (GameObject root in roots.ToArray()) DestroyNow(root);
             pendingDestroy.Clear();
             PlayerPrefs.Reload();
+            Time.time = fixedTime = 0;
+            Time.timeScale = 1;
         }
     }
 
