@@ -52,12 +52,30 @@ namespace FlipMaster.Tests
             TricksInfo trick = model.SelectAll<TricksInfo>().First(t => !t.Get);
             trick.Get = true;
             model.InsertOrUpdate(trick);
+            StageInfo stage = model.SelectAll<StageInfo>().Single(s => s.Level == 1);
+            stage.star = 3;
+            model.InsertOrUpdate(stage);
+            RoleInfo nik = model.SelectAll<RoleInfo>().Single(r => r.id == "RoleInfo_01");
+            nik.Level = 2;
+            nik.Exp = 1;
+            nik.CrtHei += nik.Range;
+            model.InsertOrUpdate(nik);
+            Achievement task = model.SelectAll<Achievement>()[0];
+            task.CurPha = task.Pha1;
+            task.CurGet = 1;
+            model.InsertOrUpdate(task);
             model.InsertOrUpdate(new DbInfo { key = "version", value = "1" });
             model.Close();
 
             Model.SqliteModel upgraded = new Model.SqliteModel();
             Assert.True(upgraded.SelectAll<TricksInfo>().Single(t => t.Number == trick.Number).Get);
             Assert.Equal(60, upgraded.SelectAll<StageInfo>().Count);
+            Assert.Equal(3, upgraded.SelectAll<StageInfo>().Single(s => s.Level == 1).star);
+            RoleInfo kept = upgraded.SelectAll<RoleInfo>().Single(r => r.id == "RoleInfo_01");
+            Assert.Equal((2, 1, nik.CrtHei), (kept.Level, kept.Exp, kept.CrtHei));
+            Achievement keptTask = upgraded.SelectAll<Achievement>().Single(a => a.id == task.id);
+            Assert.Equal((task.Pha1, 1), (keptTask.CurPha, keptTask.CurGet));
+            Assert.Equal(4, upgraded.SelectAll<LimitTimeOffer>().Where(o => o.id == "1.0").Select(o => o.good_id).Distinct().Count());
             Assert.Equal("4", upgraded.SelectAll<DbInfo>().Single().value);
             upgraded.Close();
         }

@@ -838,8 +838,9 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	// When the row exists, it is rewritten in place with the seed values.
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=1, mode=1, task_1=400, task_2='time#60', task_3='step#30', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='1.0'");
+                	// When the row exists, it is rewritten in place with the seed values; the
+                	// player's star is kept.
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=1, mode=1, task_1=400, task_2='time#60', task_3='step#30', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='1.0'");
                 }
                 var result_866 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='2.0')");
                 if ((long)result_866.Rows[0][0] == 0)
@@ -848,7 +849,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=2, mode=2, task_1=5, task_2='trick#2', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=2, mode=2, task_1=5, task_2='trick#2', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='2.0'");
                 }
                 var result_388 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='3.0')");
                 if ((long)result_388.Rows[0][0] == 0)
@@ -857,7 +858,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=3, mode=2, task_1=5, task_2='step#9', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=3, mode=2, task_1=5, task_2='step#9', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='3.0'");
                 }
                 var result_320 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='4.0')");
                 if ((long)result_320.Rows[0][0] == 0)
@@ -866,7 +867,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=4, mode=1, task_1=500, task_2='step#10', task_3='trick#2', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='4.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=4, mode=1, task_1=500, task_2='step#10', task_3='trick#2', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='4.0'");
                 }
                 var result_892 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='5.0')");
                 if ((long)result_892.Rows[0][0] == 0)
@@ -875,7 +876,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=5, mode=1, task_1=600, task_2='time#50', task_3='step#11', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='5.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=5, mode=1, task_1=600, task_2='time#50', task_3='step#11', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='5.0'");
                 }
                 var result_523 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='6.0')");
                 if ((long)result_523.Rows[0][0] == 0)
@@ -884,7 +885,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=6, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=30, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='6.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=6, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=30, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='6.0'");
                 }
                 var result_910 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='7.0')");
                 if ((long)result_910.Rows[0][0] == 0)
@@ -893,7 +894,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=7, mode=2, task_1=6, task_2='trick#3', task_3='step#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='7.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=7, mode=2, task_1=6, task_2='trick#3', task_3='step#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='7.0'");
                 }
                 var result_904 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='8.0')");
                 if ((long)result_904.Rows[0][0] == 0)
@@ -902,7 +903,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=8, mode=3, task_1=3, task_2='tra#13', task_3='time#45', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='8.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=8, mode=3, task_1=3, task_2='tra#13', task_3='time#45', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='8.0'");
                 }
                 var result_828 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='9.0')");
                 if ((long)result_828.Rows[0][0] == 0)
@@ -911,7 +912,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=9, mode=1, task_1=800, task_2='time#60', task_3='step#12', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='9.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=9, mode=1, task_1=800, task_2='time#60', task_3='step#12', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='9.0'");
                 }
                 var result_724 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='10.0')");
                 if ((long)result_724.Rows[0][0] == 0)
@@ -920,7 +921,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=10, mode=1, task_1=1000, task_2='time#50', task_3='trick#4', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='10.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=10, mode=1, task_1=1000, task_2='time#50', task_3='trick#4', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='10.0'");
                 }
                 var result_56 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='11.0')");
                 if ((long)result_56.Rows[0][0] == 0)
@@ -929,7 +930,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=11, mode=3, task_1=4, task_2='step#20', task_3='time#50', bonus_frequency=0, trampoline=15, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='11.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=11, mode=3, task_1=4, task_2='step#20', task_3='time#50', bonus_frequency=0, trampoline=15, level_reward=150, energy=1, tricks='1.0' WHERE Level='11.0'");
                 }
                 var result_335 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='12.0')");
                 if ((long)result_335.Rows[0][0] == 0)
@@ -938,7 +939,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=12, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=25, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='12.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=12, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=25, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='12.0'");
                 }
                 var result_187 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='13.0')");
                 if ((long)result_187.Rows[0][0] == 0)
@@ -947,7 +948,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=13, mode=1, task_1=1200, task_2='time#55', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='13.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=13, mode=1, task_1=1200, task_2='time#55', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='13.0'");
                 }
                 var result_515 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='14.0')");
                 if ((long)result_515.Rows[0][0] == 0)
@@ -956,7 +957,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=14, mode=2, task_1=10, task_2='trick#5', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='14.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=14, mode=2, task_1=10, task_2='trick#5', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='14.0'");
                 }
                 var result_503 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='15.0')");
                 if ((long)result_503.Rows[0][0] == 0)
@@ -965,7 +966,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=15, mode=1, task_1=1300, task_2='time#50', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='15.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=15, mode=1, task_1=1300, task_2='time#50', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='15.0'");
                 }
                 var result_601 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='16.0')");
                 if ((long)result_601.Rows[0][0] == 0)
@@ -974,7 +975,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=16, mode=1, task_1=1400, task_2='trick#6', task_3='time#45', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='16.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=16, mode=1, task_1=1400, task_2='trick#6', task_3='time#45', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='16.0'");
                 }
                 var result_917 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='17.0')");
                 if ((long)result_917.Rows[0][0] == 0)
@@ -983,7 +984,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=17, mode=3, task_1=6, task_2='step#25', task_3='trick#3', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='17.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=17, mode=3, task_1=6, task_2='step#25', task_3='trick#3', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='17.0'");
                 }
                 var result_118 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='18.0')");
                 if ((long)result_118.Rows[0][0] == 0)
@@ -992,7 +993,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=18, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=20, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='18.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=18, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=20, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='18.0'");
                 }
                 var result_280 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='19.0')");
                 if ((long)result_280.Rows[0][0] == 0)
@@ -1001,7 +1002,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=19, mode=1, task_1=1550, task_2='trick#5', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='19.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=19, mode=1, task_1=1550, task_2='trick#5', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='19.0'");
                 }
                 var result_590 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='20.0')");
                 if ((long)result_590.Rows[0][0] == 0)
@@ -1010,7 +1011,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=20, mode=1, task_1=1600, task_2='time#45', task_3='trick#6', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='20.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=20, mode=1, task_1=1600, task_2='time#45', task_3='trick#6', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='20.0'");
                 }
                 var result_71 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='21.0')");
                 if ((long)result_71.Rows[0][0] == 0)
@@ -1019,7 +1020,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=21, mode=3, task_1=7, task_2='cha#2', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='21.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=21, mode=3, task_1=7, task_2='cha#2', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='21.0'");
                 }
                 var result_834 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='22.0')");
                 if ((long)result_834.Rows[0][0] == 0)
@@ -1028,7 +1029,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=22, mode=2, task_1=12, task_2='sce#2', task_3='trick#8', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='22.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=22, mode=2, task_1=12, task_2='sce#2', task_3='trick#8', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='22.0'");
                 }
                 var result_832 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='23.0')");
                 if ((long)result_832.Rows[0][0] == 0)
@@ -1037,7 +1038,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=23, mode=2, task_1=15, task_2='trick#9', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='23.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=23, mode=2, task_1=15, task_2='trick#9', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='23.0'");
                 }
                 var result_412 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='24.0')");
                 if ((long)result_412.Rows[0][0] == 0)
@@ -1046,7 +1047,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=24, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=18, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='24.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=24, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=18, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='24.0'");
                 }
                 var result_517 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='25.0')");
                 if ((long)result_517.Rows[0][0] == 0)
@@ -1055,7 +1056,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=25, mode=1, task_1=1700, task_2='time#35', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='25.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=25, mode=1, task_1=1700, task_2='time#35', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='25.0'");
                 }
                 var result_253 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='26.0')");
                 if ((long)result_253.Rows[0][0] == 0)
@@ -1064,7 +1065,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=26, mode=3, task_1=10, task_2='tra#13', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='26.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=26, mode=3, task_1=10, task_2='tra#13', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='26.0'");
                 }
                 var result_498 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='27.0')");
                 if ((long)result_498.Rows[0][0] == 0)
@@ -1073,7 +1074,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=27, mode=2, task_1=17, task_2='sce#1', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='27.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=27, mode=2, task_1=17, task_2='sce#1', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='27.0'");
                 }
                 var result_298 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='28.0')");
                 if ((long)result_298.Rows[0][0] == 0)
@@ -1082,7 +1083,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=28, mode=1, task_1=1800, task_2='time#35', task_3='trick#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='28.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=28, mode=1, task_1=1800, task_2='time#35', task_3='trick#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='28.0'");
                 }
                 var result_433 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='29.0')");
                 if ((long)result_433.Rows[0][0] == 0)
@@ -1091,7 +1092,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=29, mode=1, task_1=1900, task_2='trick#10', task_3='time#35', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='29.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=29, mode=1, task_1=1900, task_2='trick#10', task_3='time#35', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='29.0'");
                 }
                 var result_838 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='30.0')");
                 if ((long)result_838.Rows[0][0] == 0)
@@ -1100,7 +1101,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=30, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=14, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='30.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=30, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=14, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='30.0'");
                 }
                 var result_60 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='31.0')");
                 if ((long)result_60.Rows[0][0] == 0)
@@ -1109,7 +1110,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=31, mode=1, task_1=2000, task_2='time#30', task_3='trick#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='31.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=31, mode=1, task_1=2000, task_2='time#30', task_3='trick#10', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='31.0'");
                 }
                 var result_777 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='32.0')");
                 if ((long)result_777.Rows[0][0] == 0)
@@ -1118,7 +1119,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=32, mode=2, task_1=18, task_2='sce#3', task_3='tra#7', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='32.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=32, mode=2, task_1=18, task_2='sce#3', task_3='tra#7', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='32.0'");
                 }
                 var result_326 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='33.0')");
                 if ((long)result_326.Rows[0][0] == 0)
@@ -1127,7 +1128,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=33, mode=3, task_1=12, task_2='step#25', task_3='tra#12', bonus_frequency=0, trampoline=12, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='33.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=33, mode=3, task_1=12, task_2='step#25', task_3='tra#12', bonus_frequency=0, trampoline=12, level_reward=150, energy=1, tricks='1.0' WHERE Level='33.0'");
                 }
                 var result_990 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='34.0')");
                 if ((long)result_990.Rows[0][0] == 0)
@@ -1136,7 +1137,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=34, mode=1, task_1=2100, task_2='time#25', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='34.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=34, mode=1, task_1=2100, task_2='time#25', task_3='step#20', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='34.0'");
                 }
                 var result_38 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='35.0')");
                 if ((long)result_38.Rows[0][0] == 0)
@@ -1145,7 +1146,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=35, mode=1, task_1=2200, task_2='step#25', task_3='time#25', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0', star=0 WHERE Level='35.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=35, mode=1, task_1=2200, task_2='step#25', task_3='time#25', bonus_frequency=0, trampoline=0, level_reward=150, energy=1, tricks='1.0' WHERE Level='35.0'");
                 }
                 var result_163 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='36.0')");
                 if ((long)result_163.Rows[0][0] == 0)
@@ -1154,7 +1155,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=36, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=12, trampoline=0, level_reward=300, energy=1, tricks='1.0', star=0 WHERE Level='36.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=36, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=12, trampoline=0, level_reward=300, energy=1, tricks='1.0' WHERE Level='36.0'");
                 }
                 var result_635 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='37.0')");
                 if ((long)result_635.Rows[0][0] == 0)
@@ -1163,7 +1164,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=37, mode=2, task_1=20, task_2='trick#18', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='37.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=37, mode=2, task_1=20, task_2='trick#18', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='37.0'");
                 }
                 var result_16 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='38.0')");
                 if ((long)result_16.Rows[0][0] == 0)
@@ -1172,7 +1173,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=38, mode=2, task_1=22, task_2='tra#9', task_3='step#22', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='38.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=38, mode=2, task_1=22, task_2='tra#9', task_3='step#22', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='38.0'");
                 }
                 var result_375 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='39.0')");
                 if ((long)result_375.Rows[0][0] == 0)
@@ -1181,7 +1182,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=39, mode=1, task_1=2300, task_2='step#25', task_3='time#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='39.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=39, mode=1, task_1=2300, task_2='step#25', task_3='time#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='39.0'");
                 }
                 var result_694 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='40.0')");
                 if ((long)result_694.Rows[0][0] == 0)
@@ -1190,7 +1191,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=40, mode=1, task_1=2400, task_2='trick#18', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='40.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=40, mode=1, task_1=2400, task_2='trick#18', task_3='time#60', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='40.0'");
                 }
                 var result_107 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='41.0')");
                 if ((long)result_107.Rows[0][0] == 0)
@@ -1199,7 +1200,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=41, mode=3, task_1=14, task_2='time#30', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='41.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=41, mode=3, task_1=14, task_2='time#30', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='41.0'");
                 }
                 var result_447 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='42.0')");
                 if ((long)result_447.Rows[0][0] == 0)
@@ -1208,7 +1209,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=42, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=10, trampoline=0, level_reward=500, energy=1, tricks='1.0', star=0 WHERE Level='42.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=42, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=10, trampoline=0, level_reward=500, energy=1, tricks='1.0' WHERE Level='42.0'");
                 }
                 var result_646 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='43.0')");
                 if ((long)result_646.Rows[0][0] == 0)
@@ -1217,7 +1218,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=43, mode=1, task_1=2500, task_2='step#25', task_3='time#30', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='43.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=43, mode=1, task_1=2500, task_2='step#25', task_3='time#30', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='43.0'");
                 }
                 var result_775 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='44.0')");
                 if ((long)result_775.Rows[0][0] == 0)
@@ -1226,7 +1227,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=44, mode=1, task_1=2600, task_2='step#25', task_3='tra#11', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='44.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=44, mode=1, task_1=2600, task_2='step#25', task_3='tra#11', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='44.0'");
                 }
                 var result_802 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='45.0')");
                 if ((long)result_802.Rows[0][0] == 0)
@@ -1235,7 +1236,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=45, mode=3, task_1=15, task_2='step#20', task_3='trick#12', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='45.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=45, mode=3, task_1=15, task_2='step#20', task_3='trick#12', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='45.0'");
                 }
                 var result_294 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='46.0')");
                 if ((long)result_294.Rows[0][0] == 0)
@@ -1244,7 +1245,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=46, mode=1, task_1=2700, task_2='trick#15', task_3='time#50', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='46.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=46, mode=1, task_1=2700, task_2='trick#15', task_3='time#50', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='46.0'");
                 }
                 var result_880 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='47.0')");
                 if ((long)result_880.Rows[0][0] == 0)
@@ -1253,7 +1254,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=47, mode=2, task_1=25, task_2='sce#4', task_3='step#30', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='47.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=47, mode=2, task_1=25, task_2='sce#4', task_3='step#30', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='47.0'");
                 }
                 var result_688 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='48.0')");
                 if ((long)result_688.Rows[0][0] == 0)
@@ -1262,7 +1263,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=48, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=10, trampoline=0, level_reward=500, energy=1, tricks='1.0', star=0 WHERE Level='48.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=48, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=10, trampoline=0, level_reward=500, energy=1, tricks='1.0' WHERE Level='48.0'");
                 }
                 var result_578 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='49.0')");
                 if ((long)result_578.Rows[0][0] == 0)
@@ -1271,7 +1272,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=49, mode=1, task_1=2800, task_2='step#30', task_3='sce#1', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='49.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=49, mode=1, task_1=2800, task_2='step#30', task_3='sce#1', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='49.0'");
                 }
                 var result_803 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='50.0')");
                 if ((long)result_803.Rows[0][0] == 0)
@@ -1280,7 +1281,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=50, mode=1, task_1=2900, task_2='time#40', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='50.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=50, mode=1, task_1=2900, task_2='time#40', task_3='step#25', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='50.0'");
                 }
                 var result_303 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='51.0')");
                 if ((long)result_303.Rows[0][0] == 0)
@@ -1289,7 +1290,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=51, mode=3, task_1=17, task_2='step#25', task_3='tra#9', bonus_frequency=0, trampoline=13, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='51.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=51, mode=3, task_1=17, task_2='step#25', task_3='tra#9', bonus_frequency=0, trampoline=13, level_reward=350, energy=1, tricks='1.0' WHERE Level='51.0'");
                 }
                 var result_504 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='52.0')");
                 if ((long)result_504.Rows[0][0] == 0)
@@ -1298,7 +1299,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=52, mode=2, task_1=26, task_2='step#20', task_3='trick#20', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='52.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=52, mode=2, task_1=26, task_2='step#20', task_3='trick#20', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='52.0'");
                 }
                 var result_516 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='53.0')");
                 if ((long)result_516.Rows[0][0] == 0)
@@ -1307,7 +1308,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=53, mode=2, task_1=28, task_2='tra#5', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='53.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=53, mode=2, task_1=28, task_2='tra#5', task_3='step#15', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='53.0'");
                 }
                 var result_302 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='54.0')");
                 if ((long)result_302.Rows[0][0] == 0)
@@ -1316,7 +1317,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=54, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=8, trampoline=0, level_reward=500, energy=1, tricks='1.0', star=0 WHERE Level='54.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=54, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=8, trampoline=0, level_reward=500, energy=1, tricks='1.0' WHERE Level='54.0'");
                 }
                 var result_26 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='55.0')");
                 if ((long)result_26.Rows[0][0] == 0)
@@ -1325,7 +1326,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=55, mode=1, task_1=3000, task_2='step#30', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='55.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=55, mode=1, task_1=3000, task_2='step#30', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='55.0'");
                 }
                 var result_318 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='56.0')");
                 if ((long)result_318.Rows[0][0] == 0)
@@ -1334,7 +1335,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=56, mode=3, task_1=20, task_2='cha#3', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='56.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=56, mode=3, task_1=20, task_2='cha#3', task_3='time#40', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='56.0'");
                 }
                 var result_889 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='57.0')");
                 if ((long)result_889.Rows[0][0] == 0)
@@ -1343,7 +1344,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=57, mode=3, task_1=23, task_2='step#30', task_3='trick#15', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='57.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=57, mode=3, task_1=23, task_2='step#30', task_3='trick#15', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='57.0'");
                 }
                 var result_120 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='58.0')");
                 if ((long)result_120.Rows[0][0] == 0)
@@ -1352,7 +1353,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=58, mode=1, task_1=3200, task_2='time#40', task_3='tra#14', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='58.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=58, mode=1, task_1=3200, task_2='time#40', task_3='tra#14', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='58.0'");
                 }
                 var result_50 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='59.0')");
                 if ((long)result_50.Rows[0][0] == 0)
@@ -1361,7 +1362,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=59, mode=2, task_1=30, task_2='time#45', task_3='cha#4', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0', star=0 WHERE Level='59.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=59, mode=2, task_1=30, task_2='time#45', task_3='cha#4', bonus_frequency=0, trampoline=0, level_reward=350, energy=1, tricks='1.0' WHERE Level='59.0'");
                 }
                 var result_268 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM StageInfo WHERE Level='60.0')");
                 if ((long)result_268.Rows[0][0] == 0)
@@ -1370,7 +1371,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=60, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=8, trampoline=0, level_reward=500, energy=1, tricks='1.0', star=0 WHERE Level='60.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE StageInfo SET Level=60, mode=0, task_1=0, task_2='0.0', task_3='0.0', bonus_frequency=8, trampoline=0, level_reward=500, energy=1, tricks='1.0' WHERE Level='60.0'");
                 }
                 sqliteTransactionHelper.ExecuteNonQuery("end");
             }
@@ -1773,9 +1774,9 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	// The UPDATE leaves get out so that owned roles survive an upgrade. It does,
-                	// however, rewrite Level and Exp to their seed values.
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_01', name='Nik', Level=1, Needed=3, Exp=0, CrtHei=22, CrtRot=20, CrtSta=30, LitHei=42, LitRot=30, LitSta=40, orderCol='1#2#3#1', Range=10, Price=0.0 WHERE id='RoleInfo_01'");
+                	// The UPDATE leaves get, Level, Exp and the Crt stats out so that owned roles
+                	// and their levels survive an upgrade.
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_01', name='Nik', Needed=3, LitHei=42, LitRot=30, LitSta=40, orderCol='1#2#3#1', Range=10, Price=0.0 WHERE id='RoleInfo_01'");
                 }
                 var result_664 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM RoleInfo WHERE id='RoleInfo_02')");
                 if ((long)result_664.Rows[0][0] == 0)
@@ -1784,7 +1785,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_02', name='Caroline', Level=1, Needed=4, Exp=0, CrtHei=16, CrtRot=25, CrtSta=33, LitHei=28, LitRot=49, LitSta=45, orderCol='2#1#3#2', Range=12, Price=20000.0 WHERE id='RoleInfo_02'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_02', name='Caroline', Needed=4, LitHei=28, LitRot=49, LitSta=45, orderCol='2#1#3#2', Range=12, Price=20000.0 WHERE id='RoleInfo_02'");
                 }
                 var result_329 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM RoleInfo WHERE id='RoleInfo_03')");
                 if ((long)result_329.Rows[0][0] == 0)
@@ -1793,7 +1794,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_03', name='F.F.A.A.T.T.', Level=1, Needed=6, Exp=0, CrtHei=30, CrtRot=45, CrtSta=27, LitHei=44, LitRot=59, LitSta=55, orderCol='3#1#2#3', Range=14, Price=4.99 WHERE id='RoleInfo_03'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_03', name='F.F.A.A.T.T.', Needed=6, LitHei=44, LitRot=59, LitSta=55, orderCol='3#1#2#3', Range=14, Price=4.99 WHERE id='RoleInfo_03'");
                 }
                 var result_747 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM RoleInfo WHERE id='RoleInfo_04')");
                 if ((long)result_747.Rows[0][0] == 0)
@@ -1802,7 +1803,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_04', name='James', Level=1, Needed=8, Exp=0, CrtHei=53, CrtRot=50, CrtSta=49, LitHei=85, LitRot=66, LitSta=65, orderCol='1#1#3#2', Range=16, Price=9.99 WHERE id='RoleInfo_04'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE RoleInfo SET id='RoleInfo_04', name='James', Needed=8, LitHei=85, LitRot=66, LitSta=65, orderCol='1#1#3#2', Range=16, Price=9.99 WHERE id='RoleInfo_04'");
                 }
                 sqliteTransactionHelper.ExecuteNonQuery("end");
             }
@@ -2979,8 +2980,8 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	// This UPDATE also rewrites CurPha and CurGet to their seed values.
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=1, AchTit='Addictive', AchDes='Play the game for $ minutes.', Pha1=5, Rew1='tricks#12#1', Pha2=30, Rew2='coin#0#200', Pha3=100, Rew3='coin#0#300', CurPha=0, CurGet=0 WHERE id='1.0'");
+                	// This UPDATE leaves CurPha and CurGet out, so progress survives an upgrade.
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=1, AchTit='Addictive', AchDes='Play the game for $ minutes.', Pha1=5, Rew1='tricks#12#1', Pha2=30, Rew2='coin#0#200', Pha3=100, Rew3='coin#0#300' WHERE id='1.0'");
                 }
                 var result_626 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='2.0')");
                 if ((long)result_626.Rows[0][0] == 0)
@@ -2989,7 +2990,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=2, AchTit='Star chaser', AchDes='Collect $ stars.', Pha1=30, Rew1='scene#2#1', Pha2=70, Rew2='scene#3#1', Pha3=96, Rew3='scene#4#1', CurPha=0, CurGet=0 WHERE id='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=2, AchTit='Star chaser', AchDes='Collect $ stars.', Pha1=30, Rew1='scene#2#1', Pha2=70, Rew2='scene#3#1', Pha3=96, Rew3='scene#4#1' WHERE id='2.0'");
                 }
                 var result_413 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='3.0')");
                 if ((long)result_413.Rows[0][0] == 0)
@@ -2998,7 +2999,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=3, AchTit='Trampoliner', AchDes='Play the game for $ times.', Pha1=10, Rew1='coin#0#200', Pha2=30, Rew2='coin#0#300', Pha3=50, Rew3='tricks#14#1', CurPha=0, CurGet=0 WHERE id='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=3, AchTit='Trampoliner', AchDes='Play the game for $ times.', Pha1=10, Rew1='coin#0#200', Pha2=30, Rew2='coin#0#300', Pha3=50, Rew3='tricks#14#1' WHERE id='3.0'");
                 }
                 var result_32 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='4.0')");
                 if ((long)result_32.Rows[0][0] == 0)
@@ -3007,7 +3008,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=4, AchTit='Never give up', AchDes='Retry challenge for $ times.', Pha1=20, Rew1='tram#8#1', Pha2=50, Rew2='tricks#6#1', Pha3=100, Rew3='coin#0#400', CurPha=0, CurGet=0 WHERE id='4.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=4, AchTit='Never give up', AchDes='Retry challenge for $ times.', Pha1=20, Rew1='tram#8#1', Pha2=50, Rew2='tricks#6#1', Pha3=100, Rew3='coin#0#400' WHERE id='4.0'");
                 }
                 var result_468 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='5.0')");
                 if ((long)result_468.Rows[0][0] == 0)
@@ -3016,7 +3017,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=5, AchTit='Spin master', AchDes='Spin $ times.', Pha1=20, Rew1='coin#0#200', Pha2=50, Rew2='coin#0#400', Pha3=100, Rew3='coin#0#1000', CurPha=0, CurGet=0 WHERE id='5.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=5, AchTit='Spin master', AchDes='Spin $ times.', Pha1=20, Rew1='coin#0#200', Pha2=50, Rew2='coin#0#400', Pha3=100, Rew3='coin#0#1000' WHERE id='5.0'");
                 }
                 var result_441 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='6.0')");
                 if ((long)result_441.Rows[0][0] == 0)
@@ -3025,7 +3026,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=6, AchTit='Flip master', AchDes='Flip $ times.', Pha1=500, Rew1='tricks#9#1', Pha2=1000, Rew2='coin#0#400', Pha3=2000, Rew3='tram#3#1', CurPha=0, CurGet=0 WHERE id='6.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=6, AchTit='Flip master', AchDes='Flip $ times.', Pha1=500, Rew1='tricks#9#1', Pha2=1000, Rew2='coin#0#400', Pha3=2000, Rew3='tram#3#1' WHERE id='6.0'");
                 }
                 var result_785 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='7.0')");
                 if ((long)result_785.Rows[0][0] == 0)
@@ -3034,7 +3035,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=7, AchTit='Level max', AchDes='$ roles reached max level.', Pha1=2, Rew1='coin#0#300', Pha2=3, Rew2='coin#0#500', Pha3=4, Rew3='coin#0#800', CurPha=0, CurGet=0 WHERE id='7.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=7, AchTit='Level max', AchDes='$ roles reached max level.', Pha1=2, Rew1='coin#0#300', Pha2=3, Rew2='coin#0#500', Pha3=4, Rew3='coin#0#800' WHERE id='7.0'");
                 }
                 var result_797 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='8.0')");
                 if ((long)result_797.Rows[0][0] == 0)
@@ -3043,7 +3044,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=8, AchTit='Role Collecter', AchDes='Own $ roles.', Pha1=2, Rew1='tricks#3#1', Pha2=3, Rew2='coin#0#300', Pha3=4, Rew3='coin#0#600', CurPha=1, CurGet=0 WHERE id='8.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=8, AchTit='Role Collecter', AchDes='Own $ roles.', Pha1=2, Rew1='tricks#3#1', Pha2=3, Rew2='coin#0#300', Pha3=4, Rew3='coin#0#600' WHERE id='8.0'");
                 }
                 var result_886 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='9.0')");
                 if ((long)result_886.Rows[0][0] == 0)
@@ -3052,7 +3053,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=9, AchTit='Full of energy', AchDes='Refill energy $ times.', Pha1=2, Rew1='tram#2#1', Pha2=6, Rew2='tram#5#1', Pha3=10, Rew3='tram#10#1', CurPha=0, CurGet=0 WHERE id='9.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=9, AchTit='Full of energy', AchDes='Refill energy $ times.', Pha1=2, Rew1='tram#2#1', Pha2=6, Rew2='tram#5#1', Pha3=10, Rew3='tram#10#1' WHERE id='9.0'");
                 }
                 var result_777 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='10.0')");
                 if ((long)result_777.Rows[0][0] == 0)
@@ -3061,7 +3062,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=10, AchTit='Clown', AchDes='Use tricks $ times.', Pha1=10, Rew1='tricks#13#1', Pha2=50, Rew2='coin#0#500', Pha3=100, Rew3='coin#0#800', CurPha=0, CurGet=0 WHERE id='10.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=10, AchTit='Clown', AchDes='Use tricks $ times.', Pha1=10, Rew1='tricks#13#1', Pha2=50, Rew2='coin#0#500', Pha3=100, Rew3='coin#0#800' WHERE id='10.0'");
                 }
                 var result_955 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='11.0')");
                 if ((long)result_955.Rows[0][0] == 0)
@@ -3070,7 +3071,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=11, AchTit='Level Clear', AchDes='Clear Level $.', Pha1=7, Rew1='tram#2#1', Pha2=28, Rew2='coin#0#1000', Pha3=50, Rew3='coin#0#2000', CurPha=0, CurGet=0 WHERE id='11.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=11, AchTit='Level Clear', AchDes='Clear Level $.', Pha1=7, Rew1='tram#2#1', Pha2=28, Rew2='coin#0#1000', Pha3=50, Rew3='coin#0#2000' WHERE id='11.0'");
                 }
                 var result_597 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM Achievement WHERE id='12.0')");
                 if ((long)result_597.Rows[0][0] == 0)
@@ -3079,7 +3080,7 @@ namespace jalriNor.Excel
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=12, AchTit='Rich one', AchDes='Own $ trampolines.', Pha1=3, Rew1='tricks#10#1', Pha2=5, Rew2='coin#0#600', Pha3=10, Rew3='coin#0#2000', CurPha=0, CurGet=0 WHERE id='12.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE Achievement SET id=12, AchTit='Rich one', AchDes='Own $ trampolines.', Pha1=3, Rew1='tricks#10#1', Pha2=5, Rew2='coin#0#600', Pha3=10, Rew3='coin#0#2000' WHERE id='12.0'");
                 }
                 sqliteTransactionHelper.ExecuteNonQuery("end");
             }
@@ -3205,169 +3206,168 @@ namespace jalriNor.Excel
             {
                 var sqliteTransactionHelper = (sqliteHelper as YxSqliteOrmHelper).sqliteHelper;
                 sqliteTransactionHelper.ExecuteNonQuery("begin");
-                // The EXISTS check is by id alone, and the following rows in a group repeat the
-                // same id.
-                var result_757 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0')");
+                // The rows in a group repeat the same id, so each row is found by id and good_id.
+                var result_757 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0' AND good_id='limited-time offer')");
                 if ((long)result_757.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('1.0', 'limited-time offer', 'Game Mode Gift', 1.99)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='limited-time offer', good_icon='Game Mode Gift', good_count=1.99 WHERE id='1.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='limited-time offer', good_icon='Game Mode Gift', good_count=1.99 WHERE id='1.0' AND good_id='limited-time offer'");
                 }
-                var result_263 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0')");
+                var result_263 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0' AND good_id='SnookerMode')");
                 if ((long)result_263.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('1.0', 'SnookerMode', 'Basketball_ColorBall', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='SnookerMode', good_icon='Basketball_ColorBall', good_count=1.0 WHERE id='1.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='SnookerMode', good_icon='Basketball_ColorBall', good_count=1.0 WHERE id='1.0' AND good_id='SnookerMode'");
                 }
-                var result_656 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0')");
+                var result_656 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0' AND good_id='GolfMode')");
                 if ((long)result_656.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('1.0', 'GolfMode', 'PublicProp_FrozenTime', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='GolfMode', good_icon='PublicProp_FrozenTime', good_count=1.0 WHERE id='1.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='GolfMode', good_icon='PublicProp_FrozenTime', good_count=1.0 WHERE id='1.0' AND good_id='GolfMode'");
                 }
-                var result_48 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0')");
+                var result_48 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='1.0' AND good_id='cash')");
                 if ((long)result_48.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('1.0', 'cash', 'cash', 5000.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='cash', good_icon='cash', good_count=5000.0 WHERE id='1.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='1.0', good_id='cash', good_icon='cash', good_count=5000.0 WHERE id='1.0' AND good_id='cash'");
                 }
-                var result_783 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0')");
+                var result_783 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0' AND good_id='limited-time offer')");
                 if ((long)result_783.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('2.0', 'limited-time offer', 'Epic Darts Gift', 2.99)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='limited-time offer', good_icon='Epic Darts Gift', good_count=2.99 WHERE id='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='limited-time offer', good_icon='Epic Darts Gift', good_count=2.99 WHERE id='2.0' AND good_id='limited-time offer'");
                 }
-                var result_834 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0')");
+                var result_834 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0' AND good_id='Dart_10')");
                 if ((long)result_834.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('2.0', 'Dart_10', 'Dart_10', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='Dart_10', good_icon='Dart_10', good_count=1.0 WHERE id='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='Dart_10', good_icon='Dart_10', good_count=1.0 WHERE id='2.0' AND good_id='Dart_10'");
                 }
-                var result_746 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0')");
+                var result_746 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0' AND good_id='Dart_11')");
                 if ((long)result_746.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('2.0', 'Dart_11', 'Dart_11', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='Dart_11', good_icon='Dart_11', good_count=1.0 WHERE id='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='Dart_11', good_icon='Dart_11', good_count=1.0 WHERE id='2.0' AND good_id='Dart_11'");
                 }
-                var result_75 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0')");
+                var result_75 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='2.0' AND good_id='cash')");
                 if ((long)result_75.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('2.0', 'cash', 'cash', 8000.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='cash', good_icon='cash', good_count=8000.0 WHERE id='2.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='2.0', good_id='cash', good_icon='cash', good_count=8000.0 WHERE id='2.0' AND good_id='cash'");
                 }
-                var result_849 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0')");
+                var result_849 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0' AND good_id='limited-time offer')");
                 if ((long)result_849.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('3.0', 'limited-time offer', 'Epic Board Gift', 2.99)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='limited-time offer', good_icon='Epic Board Gift', good_count=2.99 WHERE id='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='limited-time offer', good_icon='Epic Board Gift', good_count=2.99 WHERE id='3.0' AND good_id='limited-time offer'");
                 }
-                var result_877 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0')");
+                var result_877 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0' AND good_id='Board_05')");
                 if ((long)result_877.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('3.0', 'Board_05', 'BoardSell_04', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='Board_05', good_icon='BoardSell_04', good_count=1.0 WHERE id='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='Board_05', good_icon='BoardSell_04', good_count=1.0 WHERE id='3.0' AND good_id='Board_05'");
                 }
-                var result_364 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0')");
+                var result_364 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0' AND good_id='Board_04')");
                 if ((long)result_364.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('3.0', 'Board_04', 'BoardSell_02', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='Board_04', good_icon='BoardSell_02', good_count=1.0 WHERE id='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='Board_04', good_icon='BoardSell_02', good_count=1.0 WHERE id='3.0' AND good_id='Board_04'");
                 }
-                var result_321 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0')");
+                var result_321 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='3.0' AND good_id='cash')");
                 if ((long)result_321.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('3.0', 'cash', 'cash', 8000.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='cash', good_icon='cash', good_count=8000.0 WHERE id='3.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='3.0', good_id='cash', good_icon='cash', good_count=8000.0 WHERE id='3.0' AND good_id='cash'");
                 }
-                var result_596 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0')");
+                var result_596 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0' AND good_id='limited-time offer')");
                 if ((long)result_596.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('4.0', 'limited-time offer', 'Legend Darts Gift', 2.99)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='limited-time offer', good_icon='Legend Darts Gift', good_count=2.99 WHERE id='4.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='limited-time offer', good_icon='Legend Darts Gift', good_count=2.99 WHERE id='4.0' AND good_id='limited-time offer'");
                 }
-                var result_813 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0')");
+                var result_813 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0' AND good_id='Dart_12')");
                 if ((long)result_813.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('4.0', 'Dart_12', 'Dart_12', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='Dart_12', good_icon='Dart_12', good_count=1.0 WHERE id='4.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='Dart_12', good_icon='Dart_12', good_count=1.0 WHERE id='4.0' AND good_id='Dart_12'");
                 }
-                var result_944 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0')");
+                var result_944 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='4.0' AND good_id='cash')");
                 if ((long)result_944.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('4.0', 'cash', 'cash', 13000.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='cash', good_icon='cash', good_count=13000.0 WHERE id='4.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='4.0', good_id='cash', good_icon='cash', good_count=13000.0 WHERE id='4.0' AND good_id='cash'");
                 }
-                var result_770 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0')");
+                var result_770 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0' AND good_id='limited-time offer')");
                 if ((long)result_770.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('5.0', 'limited-time offer', 'Legend Board Gift', 2.99)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='limited-time offer', good_icon='Legend Board Gift', good_count=2.99 WHERE id='5.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='limited-time offer', good_icon='Legend Board Gift', good_count=2.99 WHERE id='5.0' AND good_id='limited-time offer'");
                 }
-                var result_334 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0')");
+                var result_334 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0' AND good_id='Board_06')");
                 if ((long)result_334.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('5.0', 'Board_06', 'BoardSell_03', 1.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='Board_06', good_icon='BoardSell_03', good_count=1.0 WHERE id='5.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='Board_06', good_icon='BoardSell_03', good_count=1.0 WHERE id='5.0' AND good_id='Board_06'");
                 }
-                var result_934 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0')");
+                var result_934 = sqliteTransactionHelper.ExecuteQuery("SELECT EXISTS(SELECT * FROM LimitTimeOffer WHERE id='5.0' AND good_id='cash')");
                 if ((long)result_934.Rows[0][0] == 0)
                 {
                 	sqliteTransactionHelper.ExecuteQuery("REPLACE INTO LimitTimeOffer(id, good_id, good_icon, good_count) VALUES ('5.0', 'cash', 'cash', 13000.0)");
                 }
                 else
                 {
-                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='cash', good_icon='cash', good_count=13000.0 WHERE id='5.0'");
+                	sqliteTransactionHelper.ExecuteQuery("UPDATE LimitTimeOffer SET id='5.0', good_id='cash', good_icon='cash', good_count=13000.0 WHERE id='5.0' AND good_id='cash'");
                 }
                 sqliteTransactionHelper.ExecuteNonQuery("end");
             }

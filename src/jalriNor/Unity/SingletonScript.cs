@@ -50,7 +50,7 @@ namespace jalriNor.Unity
                 }
             }
 
-            if (IsDontDestroy)
+            if (IsDontDestroy && sInstance == this)
             {
                 DontDestroyOnLoad(gameObject);
             }

@@ -24,13 +24,13 @@ namespace jalriNor.Utils
             {
                 if (c < '0' || c > '9')
                 {
-                    if (c != '-')
+                    if (c != '-' || str.LastIndexOf('-') > 0)
                     {
                         return false;
                     }
                 }
             }
-            return true;
+            return str.Trim('-').Length > 0;
         }
 
         public static Boolean IsBool(String str)
@@ -104,7 +104,7 @@ namespace jalriNor.Utils
         {
             TimeSpan ts = new TimeSpan(0, 0, time);
 
-            String str1 = ts.Minutes >= 10 ? ts.Minutes + "" : "0" + ts.Minutes;
+            String str1 = ts.TotalMinutes >= 10 ? (int)ts.TotalMinutes + "" : "0" + ts.Minutes;
             String str2 = ts.Seconds >= 10 ? ts.Seconds + "" : "0" + ts.Seconds;
             return str1 + ":" + str2;
 
@@ -171,7 +171,7 @@ namespace jalriNor.Utils
         /// <returns></returns>
         public static string ToHours(double minutes)
         {
-            return ((int)(minutes / 60)) + ":" + ((int)minutes % 60);
+            return ((int)(minutes / 60)) + ":" + ((int)minutes % 60).ToString("00");
         }
 
         /// <summary>

@@ -107,7 +107,10 @@ namespace jalriNor.Unity.GameObjects
             if (gameObject == null)
             {
                 gameObject = GameObject.Find(name);
-                list.Add(gameObject);
+                if (gameObject != null)
+                {
+                    list.Add(gameObject);
+                }
             }
 
             return gameObject;
@@ -131,10 +134,11 @@ namespace jalriNor.Unity.GameObjects
         {
             String[] paths = path.Split(new char[] { '/' });
             GameObject go = GameObject.Find(paths[0]);
-            if (paths.Length > 1)
+            if (paths.Length > 1 && go != null)
             {
                 String subfix = path.Substring(paths[0].Length + 1);
-                go = go.transform.Find(subfix).gameObject;
+                Transform child = go.transform.Find(subfix);
+                go = child != null ? child.gameObject : null;
             }
             return go;
         }
