@@ -16,7 +16,6 @@ public abstract class AbsPanelState : AbsDoodleGameUIState
     {
         if (state is AbsDialogState)
         {
-            Reset(state, messages);
         }
         else
         {

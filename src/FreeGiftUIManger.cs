@@ -76,6 +76,11 @@ using jalriNor.Unity;
             if (!isHourRewardReady)
             {
                 refreshHourRewardTime((int)GameClock.Instance.HourReward_dTime);
+                // The gift comes ready while the screen is open: show the collect button.
+                if (DataManger.Instance.getInt(DataManger.DataType.isHourRewardReady) == 1)
+                {
+                    getIn();
+                }
             }
         }
 

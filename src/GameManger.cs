@@ -465,9 +465,9 @@ public class GameManger : SingletonScript<GameManger> {
         }, 1f);
         //停止计时器音效
         SoundManager.Instance.StopSoundOnce("timeout");
-        // The complete events are logged only for non-success endings. levelFirstEnd moves the
+        // The complete events are logged only for non-fail endings. levelFirstEnd moves the
         // same way levelFirstIN does.
-        if (rType != SuccessUIManger.TYPE.success) {
+        if (rType != SuccessUIManger.TYPE.fail) {
             int first_end = DataManger.Instance.getInt(DataManger.DataType.levelFirstEnd);
 
             if (info.Level == first_end)

@@ -10,7 +10,7 @@ public class GameObjectSwitcher : MonoBehaviour {
     // Use this for initialization
     void OnEnable()
     {
-        StartCoroutine(SwitchC());
+        StartCoroutine("SwitchC");
     }
 
     void OnDisable()

@@ -30,6 +30,7 @@ public class HourGiftAction : MonoBehaviour {
         {
             // Stopping also snaps the icon back to zero rotation so it never rests mid-tween. tr
             // is set in Start, so this needs Start to have run.
+            StopAllCoroutines();
             tr.enabled = false;
             transform.localEulerAngles = Vector3.zero;
         }

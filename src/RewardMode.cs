@@ -114,6 +114,7 @@ public class RewardMode : GameModeBase
     public override void Play(StageInfo level)
     {
         StopAllCoroutines();
+        mutiply = 1;
         base.Play(level);
         
         timeLeft = GameParameter.LEVEL_FAST_TIME;
@@ -293,6 +294,7 @@ public class RewardMode : GameModeBase
     public override void End()
     {
         StopAllCoroutines();
+        mutiply = 1;
         if (realscore > bestScore)
         {
             SingletonScript<DataManger>.Instance.setInt(DataManger.DataType.fastBestScore, realscore);
@@ -359,10 +361,10 @@ public class RewardMode : GameModeBase
     /// <returns></returns>
     private System.Collections.IEnumerator mutiplyClock(int mutiply)
     {
-        //UI层显示倍数。
-        getManger().ShowMultiply(mutiply);
         if (this.mutiply < mutiply)
         {
+            //UI层显示倍数。
+            getManger().ShowMultiply(mutiply);
             this.mutiply = mutiply;
         }
         else
@@ -374,6 +376,11 @@ public class RewardMode : GameModeBase
         //计时器
         while (time > 0)
         {
+            // A higher multiplier that started since takes over the timer.
+            if (this.mutiply != mutiply)
+            {
+                yield break;
+            }
             time -= Time.deltaTime;
             if (time < 2 && !isShowing)
             {

@@ -59,6 +59,7 @@ public class RoleModelRotation : MonoBehaviour
         // completes.
         if (Input.GetMouseButtonUp(0) && this.isInRotation)
         {
+            StopAllCoroutines();
             StartCoroutine(back());
         }
     }

@@ -165,10 +165,13 @@ public class SoundManager : SingletonScript<SoundManager>
         {
             return;
         }
-        // With sound off the queue is not cleared, so queued names play once sound is turned back
-        // on.
+        // With sound off the queued names are dropped, so they don't play once sound is turned
+        // back on.
         if (DataManger.Instance.getInt(DataManger.DataType.soundSwitch) == 0)
+        {
+            effects.Clear();
             return;
+        }
         for (int i = 0; i < effects.Count; i++)
         {
             string name = effects[i];

@@ -235,9 +235,8 @@ public class StageUIManger : UIMangerBase
         }
         else
         {
-            // Example: unlock 13 gives page 2. When unlock is 12, 24, ... 48 this points one page
-            // ahead of that level, and unlock 60 gives page 6, one past the last page.
-            currentPage = (unlock / 12) + 1;//正好比当前值大1
+            // Example: unlock 13 gives page 2, and unlock 12 page 1, the page that holds it.
+            currentPage = ((unlock - 1) / 12) + 1;//正好比当前值大1
         }
         pageScroll.SetPage(currentPage);
         setPage();
@@ -528,9 +527,9 @@ public class StageUIManger : UIMangerBase
         if (button_name.Contains("stage_d"))
         {
             int last_unlockLevel = DataManger.Instance.getInt(DataManger.DataType.levelUnlock);
-            // Uses only the last character as the number, so it reads one digit; for stage_d12 it
-            // gives 2.
-            int index = int.Parse(button_name.Substring(button_name.Length - 1));
+            // The lock's number after "stage_d" (7 characters) is its slot 1..12 on the current
+            // page, so stage_d12 on page 2 is level 24.
+            int index = (currentPage - 1) * EVERY_PAGE_COUNT + int.Parse(button_name.Substring(7));
             if (index % 6 == 0 && last_unlockLevel >= index && !GameManger.Instance.isTimeGet)
             {
                 DoodlePlatform.showTotast("Network Connection Required.");

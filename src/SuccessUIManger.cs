@@ -122,7 +122,7 @@ public class SuccessUIManger : UIMangerBase
                     UIActionManger.Instance.ShowAddManyGoldAction(succeed_add_gold);
                     Handler.Instance.HandleDelay((Handler.Message _) =>
                     {
-                        succeed_reward.text = "+" + (reward_gold + base_reward_gold);
+                        succeed_reward.text = "+" + reward;
                     },1);
                 }
               

@@ -586,10 +586,10 @@ public class TaskUIManger : UIMangerBase
         {
             if (info == null)
             {
-                // Nothing here turns the root back on.
                 root.SetActive(false);
                 return;
             }
+            root.SetActive(true);
             active.SetActiveRecursively(checkTaskStatus(info));//如果任务完成 显示勾
             title.text = info.AchTit;
             switch (info.CurGet)

@@ -98,8 +98,8 @@ public class UIActionManger : SingletonScript<UIActionManger>
             yield return new WaitForSeconds(STAR_TIME);
             stars[i].SetActiveRecursively(true);
         }
-        // The badge comes a beat after the last star, after the screen has written the base
-        // reward and the gold picked up (1 s), so the label ends on the whole reward.
+        // The badge comes a beat after the last star, after the screen's own write of the
+        // reward (1 s).
         yield return new WaitForSeconds(STAR_TIME);
         firstClear.SetActiveRecursively(isFirst);
         rewardLabel.text = "+" + reward;

@@ -1,3 +1,4 @@
+using System.Linq;
 using jalriNor.Excel;
 using jalriNor.Unity;
 using UnityEngine;
@@ -25,6 +26,10 @@ namespace FlipMaster.Tests
             Assert.False(PageShown(1));
             Do("click stage_left_button", "wait 1", "click stage_left_button", "wait 1");
             Assert.True(PageShown(5));
+            Do("click stage_back_bg");
+            Set(Data.levelUnlock, 12);
+            Do("click main_stage_button");
+            Assert.True(PageShown(1));
         }
 
         [Fact]
@@ -129,11 +134,35 @@ namespace FlipMaster.Tests
             Assert.Equal(0, GameManger.Instance.GetCurrentLevelInfo().mode);
             GameManger.Instance.Die(GameManger.DeadType.headHit);
             Assert.True(GameManger.Instance.IsPlaying);
+            Do("wait 1.2");
+            Catch(GoldHit.GoldType.x2);
             GameManger.Instance.Die(GameManger.DeadType.hitGroud);
             Do("wait 3");
             Assert.True(GameObject.Find("UI Root/Camera/Anchor/successpanel/success_jiesuan").activeInHierarchy);
             Assert.Equal(7, Get(Data.levelUnlock));
             Assert.Equal(GameParameter.MAX_ENERGY - 2 + GameParameter.LEVEL_BONUS_ENERGY, Get(Data.energy));
+
+            // A replay starts without the x2 of the run before; a later x2 neither shows over nor
+            // shortens a running x3.
+            Do("click success_replay", "wait 3", "click gaming1_tips_bg", "wait 1.2");
+            Catch(GoldHit.GoldType.x1);
+            Assert.Equal(1, GameManger.Instance.GetCurrentGameModel().GetGold());
+            Catch(GoldHit.GoldType.x2);
+            Do("wait 0.5");
+            Catch(GoldHit.GoldType.x3);
+            Catch(GoldHit.GoldType.x2);
+            Assert.Equal("X3", Label("gaming1panel/gaming1_top/gaming1_quickplay/game_gold/gold_multiple"));
+            Do("wait 2");
+            Catch(GoldHit.GoldType.x1);
+            Assert.Equal(4, GameManger.Instance.GetCurrentGameModel().GetGold());
+        }
+
+        /// <summary>The player touches a coin of the reward level, of the type its prefab gives it.</summary>
+        static void Catch(GoldHit.GoldType type)
+        {
+            GoldHit coin = Engine.AllObjects().Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<GoldHit>()).First();
+            coin.type = type;
+            coin.OnTriggerEnter(null);
         }
 
         static StageInfo DataHelperStage(int level)
