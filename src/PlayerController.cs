@@ -543,8 +543,8 @@ public class PlayerController : MonoBehaviour
             float realScoreForTurns = 0;
             if (isAnimationHadPressed)
             {
-                // A held trick multiplies the normal score by TrickTimes, or by 2 when no trick info is set. Gold
-                // is truncated to int. Example: oneTurn 1.5 with Value 3 gives 4.
+                // A held trick multiplies the normal score by TrickTimes, or by 2 when no trick
+                // info is set. Gold is truncated to int. Example: oneTurn 1.5 with Value 3 gives 4.
                 realScoreForTurns = oneTurn * SingletonScript<GameManger>.Instance.SCROE_FOR_NORMAL * (currentTrickInfo == null ? 2f : currentTrickInfo.TrickTimes) * SingletonScript<GameManger>.Instance.SCROE_FOR_EVERY_TURN;
                 int temp = (int)(currentTrickInfo == null ? 2f * oneTurn : currentTrickInfo.Value * oneTurn);
                 SingletonScript<GameManger>.Instance.GetCurrentGameModel().AddGold(temp);
