@@ -527,9 +527,9 @@ public class StageUIManger : UIMangerBase
         if (button_name.Contains("stage_d"))
         {
             int last_unlockLevel = DataManger.Instance.getInt(DataManger.DataType.levelUnlock);
-            // The lock's number after "stage_d" (7 characters) is its slot 1..12 on the current
-            // page, so stage_d12 on page 2 is level 24.
-            int index = (currentPage - 1) * EVERY_PAGE_COUNT + int.Parse(button_name.Substring(7));
+            // The lock's number is its slot 1..12 on the current page, so stage_d12 on page 2 is
+            // level 24.
+            int index = (currentPage - 1) * EVERY_PAGE_COUNT + jalriNor.Utils.StringUtils.OnlyInteger(button_name);
             if (index % 6 == 0 && last_unlockLevel >= index && !GameManger.Instance.isTimeGet)
             {
                 DoodlePlatform.showTotast("Network Connection Required.");
