@@ -294,7 +294,6 @@ public class RewardMode : GameModeBase
     public override void End()
     {
         StopAllCoroutines();
-        mutiply = 1;
         if (realscore > bestScore)
         {
             SingletonScript<DataManger>.Instance.setInt(DataManger.DataType.fastBestScore, realscore);
