@@ -128,7 +128,7 @@ public class GameManger : SingletonScript<GameManger> {
     private IGameModel createModelOBJ<T>(string name) where T : MonoBehaviour
     {
         T component = new GameObject(name) { transform = { parent = this.transform } }.AddComponent<T>();
-        return (object)component as IGameModel;
+        return component as IGameModel;
     }
 
     public StageInfo GetCurrentLevelInfo()
@@ -157,7 +157,7 @@ public class GameManger : SingletonScript<GameManger> {
     {
         if (GameModels.ContainsKey(model))
         {
-            return (T)(object)GameModels[model];
+            return (T)GameModels[model];
         }
         return null;
     }

@@ -475,7 +475,7 @@ public class GameUIManger : UIMangerBase
 			{
 				SingletonScript<AllUIManger>.Instance.IsInTutorial = false;
 				SingletonScript<AllUIManger>.Instance.HideTutorial();
-			}, (float)GameParameter.LEVEL_TUTORIAL_TIME);
+			}, GameParameter.LEVEL_TUTORIAL_TIME);
 		}
 	}
 
@@ -538,7 +538,7 @@ public class GameUIManger : UIMangerBase
 			this.gaming1_rightflip_info.gameObject.GetComponent<TweenRotation>().enabled = true;
 			this.gaming1_rightflip_info.gameObject.GetComponent<TweenPosition>().enabled = true;
 		}
-		this.gaming1_rightflip_txt.text = Math.Round((double)flip, 2, MidpointRounding.AwayFromZero) + " x FLIPS!";
+		this.gaming1_rightflip_txt.text = Math.Round(flip, 2, MidpointRounding.AwayFromZero) + " x FLIPS!";
 		this.gaming1_point_num.text = "+" + point;
 	}
 
@@ -592,7 +592,7 @@ public class GameUIManger : UIMangerBase
 			{
 				// Fades from white toward red over the last 5 seconds: 5 gives (1, 1, 1), 2 gives
 				// (1, 0.4, 0.4), 0 gives pure red.
-				this.clock_text.color = new Color(1f, (float)num / 5f, (float)num / 5f, 1f);
+				this.clock_text.color = new Color(1f, num / 5f, num / 5f, 1f);
 				// Plays once, on the first refresh showing 4 down to 1; 0 does not trigger it.
 				if (this.playTimeoutSound && num <= 4 && num != 0)
 				{
@@ -759,7 +759,7 @@ public class GameUIManger : UIMangerBase
 		this.target_count.text = string.Empty + Mathf.Min(alltask1, (int)task1);
 		// 0.763 is the full bar width. For example, 50 of 100 gives 0.3815, and any value past the
 		// goal stays at 0.763.
-		this.target_progress.relativeSize.x = Mathf.Min(0.763f * task1 / (float)alltask1, 0.763f);
+		this.target_progress.relativeSize.x = Mathf.Min(0.763f * task1 / alltask1, 0.763f);
 		if (timeLeft >= 0.0)
 		{
 			double num = Math.Round(timeLeft, 1, MidpointRounding.AwayFromZero);

@@ -26,8 +26,8 @@ public class RoleModelRotation : MonoBehaviour
             yield return null;
         }
         float rY = transform.localEulerAngles.y;
-        Vector3 localRotation = new Vector3((float)transform.localEulerAngles.x, (float)transform.localEulerAngles.y, (float)transform.localEulerAngles.z);
-        float Alltime = Mathf.Abs((float)(rY - 180));
+        Vector3 localRotation = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, transform.localEulerAngles.z);
+        float Alltime = Mathf.Abs(rY - 180);
         Alltime = Alltime / 180f;
         time = Alltime;
         while (time > 0)

@@ -365,8 +365,8 @@ public class RoleSwitch : UIMangerBase {
 
 
                 // The experience bar fills to 0.955 at Exp == Needed; Needed must not be zero.
-                exp_progressBar.relativeSize.x = ((float)role.Exp / (float)role.Needed) * 0.955f;
-                if ((int)role.Level < GameParameter.PLAYER_MAX_LEVEL)
+                exp_progressBar.relativeSize.x = ((float)role.Exp / role.Needed) * 0.955f;
+                if (role.Level < GameParameter.PLAYER_MAX_LEVEL)
                 {
                     player_lv_text.text = "lv." + role.Level;
                     upgrade_ability_text.gameObject.SetActiveRecursively(true);
@@ -374,7 +374,7 @@ public class RoleSwitch : UIMangerBase {
                     // ability gained next, e.g. "1#3#2" at level 2 gives ROTATION.
                     string[] str = role.orderCol.Split('#');
 
-                    switch (str[((int)role.Level - 1)])
+                    switch (str[role.Level - 1])
                     {
                         case "1":
                             upgrade_ability_text.text = "NEXT LEVEL: HEIGHT + " + role.Range;
