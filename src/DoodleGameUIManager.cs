@@ -44,7 +44,6 @@ public class DoodleGameUIManager : AbsUIManager<DoodleGameUIManager>
     {
         Prepare();
         Next(STATE_MAIN, new object[0]);
-        int i = SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.tutorial);
     }
 
     /// <summary>
@@ -83,10 +82,8 @@ public class DoodleGameUIManager : AbsUIManager<DoodleGameUIManager>
     /// </summary>
     public void Prepare()
     {
-        Dictionary<string, IUIState>.ValueCollection.Enumerator enumerator = uiStates.Values.GetEnumerator();
-        while (enumerator.MoveNext())
+        foreach (IUIState state in uiStates.Values)
         {
-            IUIState state = enumerator.Current;
             state.Prepare();
         }
     }

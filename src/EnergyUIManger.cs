@@ -78,9 +78,6 @@ using TaskEngine;
                 p = p / 60;
 
                 int mm = p % 60;
-                p = p / 60;
-
-                int hh = p;
                 energyTime.text =(  (mm < 10 ? "0" + mm : "" + mm) + " :" + (ss < 10 ? "0" + ss : "" + ss));
                 energyTime2.text = ((mm < 10 ? "0" + mm : "" + mm) + " :" + (ss < 10 ? "0" + ss : "" + ss));
             }

@@ -75,7 +75,6 @@ public class FileHandler
         }
         string line;
         string tmpStr = string.Empty;
-        ArrayList arrlist = new ArrayList();
         while ((line = sr.ReadLine()) != null)
         {
             tmpStr += line;

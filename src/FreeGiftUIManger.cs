@@ -96,9 +96,6 @@ using jalriNor.Unity;
                 p = p / 60;
 
                 int mm = p % 60;
-                p = p / 60;
-
-                int hh = p;
                 reward_time.text = ((mm < 10 ? "0" + mm : "" + mm) + ":" + (ss < 10 ? "0" + ss : "" + ss));
             }
         }

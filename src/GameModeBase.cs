@@ -84,13 +84,10 @@ public abstract class GameModeBase : MonoBehaviour, IGameModel
                 // For sce, tra and cha, Count is an id and the task is met when that item is the
                 // current selection.
                 case TaskType.sce:
-                    SceneInfo sceneInfo= SingletonScript<DataHelper>.Instance.FindScene(Count);
                     return SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentScene) == Count;
                 case TaskType.tra:
-                    TrampolineInfo traninfo=SingletonScript<DataHelper>.Instance.FindTrampoline(Count);
                     return SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentTrampoline) == Count;
                 case TaskType.cha:
-                    RoleInfo info=SingletonScript<DataHelper>.Instance.FindPlayer(Count);
                     return SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentCharacter) == Count;
                 case TaskType.nothing:
                     return true;

@@ -715,8 +715,7 @@ public class GameUIManger : UIMangerBase
 		this.target_root.SetActiveRecursively(info.mode != 0);
 		if (info.mode != 0)
 		{
-			int mode = info.mode;
-			switch (mode)
+			switch (info.mode)
 			{
 			case 1:
 				this.target_title.text = "SCORE";

@@ -272,7 +272,6 @@ public class MainUIManger : UIMangerBase
 			int miao = p % 60;
 			p /= 60;
 			int fen = p % 60;
-			p /= 60;
 			// Only minutes and seconds are shown, so hours are dropped: 3725 seconds shows as
 			// 02:05.
 			freeGiftTime.text = (fen < 10 ? "0" + fen : "" + fen) + ":" + (miao < 10 ? "0" + miao : "" + miao);

@@ -163,7 +163,6 @@ public class RoleSwitch : UIMangerBase {
                 // currentCharacter to pick the selected or select badge.
                 DataManger.Instance.setInt(DataManger.DataType.currentCharacter, currentRole);
                 PlayerController.instance.loadCurrentPlayer();
-                var info = findRole();
                 changeAll();
                 break;
         }

@@ -94,7 +94,7 @@ public class SoundManager : SingletonScript<SoundManager>
         }
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName]) as AudioSource; ;
+            AudioSource auido = (allSounds[_soundName]) as AudioSource;
             auido.Stop();
         }
     }

@@ -411,9 +411,7 @@ public class StageUIManger : UIMangerBase
             int s = p % 60;
             p /= 60;
             int m = p % 60;
-            p /= 60;
-            int h = p;
-            // Hours are computed but not shown, so a wait of an hour or more displays only minutes
+            // Hours are not shown, so a wait of an hour or more displays only minutes
             // and seconds, for example 3725 seconds shows "/02:05".
             energyTime.text = "/" + (m < 10 ? "0" + m : "" + m) + ":" + (s < 10 ? "0" + s : "" + s);
         }

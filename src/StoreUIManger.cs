@@ -25,7 +25,6 @@ public class StoreUIManger : UIMangerBase
         // Debug builds grant a fixed 3500 gold for any button, without a purchase.
         if (GameParameter.DEBUG)
         {
-            int index = int.Parse(button_name.Substring(button_name.Length - 1));
             //获得的金币个数
             GameManger.Instance.AddGold(3500,GameManger.ShoppingType.buy);
         }

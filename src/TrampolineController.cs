@@ -54,8 +54,7 @@ public class TrampolineController : MonoBehaviour
         prefabs = new GameObject[3];
         for (int i = 0; i < 3; i++)
         {
-            var prefab = Resources.Load("Prefab/Trampoline/trampoline" + (i + 1)) as GameObject;
-            prefabs[i] = prefab;
+            prefabs[i] = Resources.Load("Prefab/Trampoline/trampoline" + (i + 1)) as GameObject;
         }
         fencePrefab = Resources.Load("Prefab/Trampoline/fence") as GameObject;
     }

@@ -446,8 +446,6 @@ public class TrampolineSwitch : UIMangerBase
                 //存currentTrampoline会需要记录颜色
                 DataManger.Instance.setInt(DataManger.DataType.currentTrampoline, currentTrampoline);
 
-                TrampolineInfo current = findTrampoline(currentTrampoline);
-
                 // All pages are redrawn because the "current" and "select" blocks move to another
                 // page.
                 changeAll();
