@@ -37,8 +37,8 @@ public class Helicopter : MonoBehaviour {
             // to 2.0.
             if (isStart)
             {
-                speed = Mathf.Lerp(10, 20, (float)(time / 10));
-                pitch = Mathf.Lerp(1.1f, 2.0f, (float)(time / 10));
+                speed = Mathf.Lerp(10, maxSpeed, (float)(time / maxTime));
+                pitch = Mathf.Lerp(1.1f, maxSoundPirch, (float)(time / maxTime));
                 propeller.transform.Rotate(Vector3.up, speed);
                 sound.pitch = pitch;
                 time += Time.deltaTime;
@@ -48,8 +48,8 @@ public class Helicopter : MonoBehaviour {
             {
                 // After warm-up time sweeps between 0 and 10 and back, so speed cycles between 0
                 // and 20 and pitch between 0.3 and 2.0.
-                speed = Mathf.Lerp(0, 20, (float)(time / 10));
-                pitch = Mathf.Lerp(minSoundPitch, 2.0f, (float)(time / 10));
+                speed = Mathf.Lerp(0, maxSpeed, (float)(time / maxTime));
+                pitch = Mathf.Lerp(minSoundPitch, maxSoundPirch, (float)(time / maxTime));
                 propeller.transform.Rotate(Vector3.up, speed);
                 sound.pitch = pitch;
                 if (isFlip)

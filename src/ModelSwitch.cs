@@ -36,8 +36,8 @@ public class ModelSwitch : MonoBehaviour
     {
         this.roleRoot = GameObject.Find("ModelCamera/Roles");
         this.trampolineRoot = GameObject.Find("ModelCamera/Trampolines");
-        this.roles = new GameObject[4];
-        for (int i = 0; i < 4; i++)
+        this.roles = new GameObject[GameManger.PLAYER_COUNT];
+        for (int i = 0; i < GameManger.PLAYER_COUNT; i++)
         {
             this.roles[i] = GameObject.Find("ModelCamera/Roles/role" + (i + 1));
         }
@@ -57,7 +57,7 @@ public class ModelSwitch : MonoBehaviour
         }
         if ((this.currentRole != index) && (index > 0))
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < GameManger.PLAYER_COUNT; i++)
             {
                 this.roles[i].SetActiveRecursively((i + 1) == index);
             }

@@ -38,7 +38,7 @@ public class PanelScroll : MonoBehaviour
         for (int i = 0; i < 3; i++)
         {
             // Places the pages at -0.5, 0.5 and 1.5, one unit apart.
-            panels[i].relativeOffset.x = -0.5f + 1 * i;
+            panels[i].relativeOffset.x = -0.5f + Interval * i;
         }
     }
 
@@ -81,7 +81,7 @@ public class PanelScroll : MonoBehaviour
         isInAction = true;
         yield return null;
         float time = ActionTime;
-        float interval = 1;
+        float interval = Interval;
         float[] xs = new float[MAX_PAGE_CONUT];
         for (int i = 0; i < xs.Length; i++)
         {
@@ -89,7 +89,7 @@ public class PanelScroll : MonoBehaviour
         }
         while (time > 0)
         {
-            interval = BezierCurve.easeInOutQuad(1f, 0, time / ActionTime);
+            interval = BezierCurve.easeInOutQuad(Interval, 0, time / ActionTime);
             for (int i = 0; i < MAX_PAGE_CONUT; i++)
             {
                 panels[i].relativeOffset.x = xs[i] + interval;
@@ -102,10 +102,10 @@ public class PanelScroll : MonoBehaviour
         {
             // Snaps each page to exactly its start plus one, removing easing drift. For example,
             // -0.5, 0.5, 1.5 become 0.5, 1.5, 2.5, and the page at 2.5 wraps to -0.5.
-            panels[i].relativeOffset.x = xs[i] + 1f;
-            if (maxX < xs[i] + 1)
+            panels[i].relativeOffset.x = xs[i] + Interval;
+            if (maxX < xs[i] + Interval)
             {
-                maxX = xs[i] + 1;
+                maxX = xs[i] + Interval;
                 index = i;
             }
         }
@@ -126,7 +126,7 @@ public class PanelScroll : MonoBehaviour
         isInAction = true;
         yield return null;
         float time = ActionTime;
-        float interval = 1;
+        float interval = Interval;
         float[] xs = new float[MAX_PAGE_CONUT];
         for (int i = 0; i < xs.Length; i++)
         {
@@ -134,7 +134,7 @@ public class PanelScroll : MonoBehaviour
         }
         while (time > 0)
         {
-            interval = BezierCurve.easeOutCubic(1, 0, time / ActionTime);
+            interval = BezierCurve.easeOutCubic(Interval, 0, time / ActionTime);
             for (int i = 0; i < MAX_PAGE_CONUT; i++)
             {
                 panels[i].relativeOffset.x = xs[i] - interval;
@@ -147,10 +147,10 @@ public class PanelScroll : MonoBehaviour
         {
             // For example, -0.5, 0.5, 1.5 become -1.5, -0.5, 0.5, and the page at -1.5 wraps to
             // 1.5.
-            panels[i].relativeOffset.x = xs[i] - 1f;
-            if (minX > xs[i] + 1)
+            panels[i].relativeOffset.x = xs[i] - Interval;
+            if (minX > xs[i] + Interval)
             {
-                minX = xs[i] + 1;
+                minX = xs[i] + Interval;
                 index = i;
             }
         }

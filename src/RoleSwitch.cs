@@ -26,7 +26,7 @@ public class RoleSwitch : UIMangerBase {
     /// Values outside 1..4 are ignored, so the carousel never starts on a role with no model.
     /// </summary>
     public void setCurrent(int role) {
-        if (role > 0 && role <= 4)
+        if (role > 0 && role <= GameManger.PLAYER_COUNT)
             currentRole = role;
     }
 
@@ -35,7 +35,7 @@ public class RoleSwitch : UIMangerBase {
         panels = new InfoPanel[3];
         // The array is rebuilt here from scene lookups, so any role_models assigned in the
         // Inspector is replaced.
-        role_models = new GameObject[4];
+        role_models = new GameObject[GameManger.PLAYER_COUNT];
 
         for (int i = 0; i < 3; i ++) {
             var panel = GameObject.Find(string.Format("UI Root/Camera/Anchor/switchpanel/role_part/role_panels/role_panel{0}", i + 1));
@@ -44,7 +44,7 @@ public class RoleSwitch : UIMangerBase {
 
         panelScroll = GameObject.Find("UI Root/Camera/Anchor/switchpanel/role_part/role_panels").GetComponent<PanelScroll>();
         roleModelRoot = GameObject.Find("UI Root/Camera/Anchor/switchpanel/role_part/role_model");
-        for (int i = 0; i < 4; i++) {
+        for (int i = 0; i < GameManger.PLAYER_COUNT; i++) {
             role_models[i] = GameObject.Find(string.Format("UI Root/Camera/Anchor/switchpanel/role_part/role_model/role{0}", i + 1));
         }
 
@@ -58,7 +58,7 @@ public class RoleSwitch : UIMangerBase {
 
         // Every model is hidden first, because changePlayer only re-shows the model bound to a
         // visible panel.
-        for (int i = 0; i < 4; i++) {
+        for (int i = 0; i < GameManger.PLAYER_COUNT; i++) {
             role_models[i].SetActiveRecursively(false);
         }
 
@@ -72,11 +72,11 @@ public class RoleSwitch : UIMangerBase {
             // The left panel shows the previous role and wraps from 1 to 4, e.g. currentRole 1
             // gives neighbours 4 and 2.
             if (currentRole == 1)
-                changePlayer(0, findRole(4), 4);
+                changePlayer(0, findRole(GameManger.PLAYER_COUNT), GameManger.PLAYER_COUNT);
             else
                 changePlayer(0, findRole(currentRole - 1), currentRole - 1);
             changePlayer(1, findRole(currentRole), currentRole);
-            if (currentRole == 4)
+            if (currentRole == GameManger.PLAYER_COUNT)
                 changePlayer(2, findRole(1), 1);
             else
                 changePlayer(2, findRole(currentRole + 1), currentRole + 1);
@@ -90,11 +90,11 @@ public class RoleSwitch : UIMangerBase {
             if (panelScroll.isInited)
             {
                 if (currentRole == 1)
-                    changePlayer(0, findRole(4), 4);
+                    changePlayer(0, findRole(GameManger.PLAYER_COUNT), GameManger.PLAYER_COUNT);
                 else
                     changePlayer(0, findRole(currentRole - 1), currentRole - 1);
                 changePlayer(1, findRole(currentRole), currentRole);
-                if (currentRole == 4)
+                if (currentRole == GameManger.PLAYER_COUNT)
                     changePlayer(2, findRole(1), 1);
                 else
                     changePlayer(2, findRole(currentRole + 1), currentRole + 1);
@@ -181,7 +181,7 @@ public class RoleSwitch : UIMangerBase {
     private void changeAll()
     {
         panelScroll.init();
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < GameManger.PLAYER_COUNT; i++)
         {
             role_models[i].SetActiveRecursively(false);
         }
@@ -192,11 +192,11 @@ public class RoleSwitch : UIMangerBase {
         if (panelScroll.isInited)
         {
             if (currentRole == 1)
-                changePlayer(0, findRole(4), 4);
+                changePlayer(0, findRole(GameManger.PLAYER_COUNT), GameManger.PLAYER_COUNT);
             else
                 changePlayer(0, findRole(currentRole - 1), currentRole - 1);
             changePlayer(1, findRole(currentRole), currentRole);
-            if (currentRole == 4)
+            if (currentRole == GameManger.PLAYER_COUNT)
                 changePlayer(2, findRole(1), 1);
             else
                 changePlayer(2, findRole(currentRole + 1), currentRole + 1);
@@ -247,12 +247,12 @@ public class RoleSwitch : UIMangerBase {
         if (!panelScroll.isInited || panelScroll.isInAction)
             return;
         currentRole--;
-        currentRole = (currentRole == 0) ? 4 : currentRole;
+        currentRole = (currentRole == 0) ? GameManger.PLAYER_COUNT : currentRole;
         // When the scroll ends, panelScroll.index is the panel that wrapped to the far side, and
         // it is refilled with the new left neighbour.
         panelScroll.LeftScroll(() => {
             if (currentRole == 1)
-                changePlayer(panelScroll.index, findRole(4), 4);
+                changePlayer(panelScroll.index, findRole(GameManger.PLAYER_COUNT), GameManger.PLAYER_COUNT);
             else
                 changePlayer(panelScroll.index, findRole(currentRole - 1), currentRole - 1);
         });
@@ -262,11 +262,11 @@ public class RoleSwitch : UIMangerBase {
         if (!panelScroll.isInited || panelScroll.isInAction)
             return;
         currentRole++;
-        currentRole = (currentRole > 4) ? 1 : currentRole;
+        currentRole = (currentRole > GameManger.PLAYER_COUNT) ? 1 : currentRole;
         // The same as LeftScroll, but the wrapped panel is refilled with the new right neighbour,
         // and 4 wraps to 1.
         panelScroll.RightScroll(() => {
-            if (currentRole == 4)
+            if (currentRole == GameManger.PLAYER_COUNT)
                 changePlayer(panelScroll.index, findRole(1), 1);
             else
                 changePlayer(panelScroll.index, findRole(currentRole + 1), currentRole + 1);

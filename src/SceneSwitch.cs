@@ -30,7 +30,7 @@ public class SceneSwitch : UIMangerBase {
     private int currentScene = 1;
 
     public void setCurrent(int scene) {
-        if (scene > 0 && scene <= 4)
+        if (scene > 0 && scene <= GameParameter.SCENE_COUNT)
             currentScene = scene;
     }
 
@@ -76,8 +76,8 @@ public class SceneSwitch : UIMangerBase {
         panelScroll = GameObject.Find("UI Root/Camera/Anchor/switchpanel/scene_part/scene_panels").GetComponent<PanelScroll>();
 
         // Preview textures SceneImage/CJ1..CJ4 are loaded once, one per scene id.
-        scene_images = new Texture2D[4];
-        for (int i = 0; i < 4; i++) {
+        scene_images = new Texture2D[GameParameter.SCENE_COUNT];
+        for (int i = 0; i < GameParameter.SCENE_COUNT; i++) {
             scene_images[i] = Resources.Load("SceneImage/CJ" + (i + 1)) as Texture2D;
         }
     }
@@ -88,11 +88,11 @@ public class SceneSwitch : UIMangerBase {
 
         if (panelScroll.isInited) {
             if (currentScene == 1)
-                changeScene(0, findScene(4), 4);
+                changeScene(0, findScene(GameParameter.SCENE_COUNT), GameParameter.SCENE_COUNT);
             else
                 changeScene(0, findScene(currentScene - 1), currentScene - 1);
             changeScene(1, findScene(currentScene), currentScene);
-            if (currentScene == 4)
+            if (currentScene == GameParameter.SCENE_COUNT)
                 changeScene(2, findScene(1), 1);
             else
                 changeScene(2, findScene(currentScene + 1), currentScene + 1);
@@ -139,11 +139,11 @@ public class SceneSwitch : UIMangerBase {
         panelScroll.init();
         if (panelScroll.isInited) {
             if (currentScene == 1)
-                changeScene(0, findScene(4), 4);
+                changeScene(0, findScene(GameParameter.SCENE_COUNT), GameParameter.SCENE_COUNT);
             else
                 changeScene(0, findScene(currentScene - 1), currentScene - 1);
             changeScene(1, findScene(currentScene), currentScene);
-            if (currentScene == 4)
+            if (currentScene == GameParameter.SCENE_COUNT)
                 changeScene(2, findScene(1), 1);
             else
                 changeScene(2, findScene(currentScene + 1), currentScene + 1);
@@ -214,10 +214,10 @@ public class SceneSwitch : UIMangerBase {
         if (!panelScroll.isInited || panelScroll.isInAction)
             return;
         currentScene--;
-        currentScene = (currentScene == 0) ? 4 : currentScene;
+        currentScene = (currentScene == 0) ? GameParameter.SCENE_COUNT : currentScene;
         panelScroll.LeftScroll(() => {
             if (currentScene == 1)
-                changeScene(panelScroll.index, findScene(4), 4);
+                changeScene(panelScroll.index, findScene(GameParameter.SCENE_COUNT), GameParameter.SCENE_COUNT);
             else
                 changeScene(panelScroll.index, findScene(currentScene - 1), currentScene - 1);
         });
@@ -228,9 +228,9 @@ public class SceneSwitch : UIMangerBase {
             return;
         currentScene++;
         // Wraps 5 back to 1, matching the 0-to-4 wrap in LeftScroll.
-        currentScene = (currentScene == 5) ? 1 : currentScene;
+        currentScene = (currentScene == GameParameter.SCENE_COUNT + 1) ? 1 : currentScene;
         panelScroll.RightScroll(() => {
-            if (currentScene == 4)
+            if (currentScene == GameParameter.SCENE_COUNT)
                 changeScene(panelScroll.index, findScene(1), 1);
             else
                 changeScene(panelScroll.index, findScene(currentScene + 1), currentScene + 1);

@@ -23,9 +23,9 @@ public class SpecoallUIManger : UIMangerBase
             System.TimeSpan ts = new System.TimeSpan(System.DateTime.UtcNow.Ticks - DataManger.Instance.getLong(DataManger.DataType.LTOTime));
             double delta = ts.TotalSeconds;
 
-            // 172800 seconds is 48 hours; once more than that has passed since LTOTime, delta goes
+            // LTO_TIME is 48 hours; once more than that has passed since LTOTime, delta goes
             // negative.
-            delta = 172800d - delta;
+            delta = GameClock.LTO_TIME - delta;
 
             if (delta < 0)
             {

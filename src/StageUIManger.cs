@@ -38,7 +38,7 @@ public class StageUIManger : UIMangerBase
                 Root.transform.FindChild("stage_challenge_yellow/stage_level_txt").GetComponent<UILabel>().text = "level " + index;
                 // Lock art repeats every 12 levels, one per page slot: level 18 gives (17 % 12) +
                 // 1 = 6, so it uses "stage_d6".
-                Lock = Root.transform.FindChild("stage_d" + ((index-1)%12+1)).gameObject;
+                Lock = Root.transform.FindChild("stage_d" + ((index-1)%EVERY_PAGE_COUNT+1)).gameObject;
             }
             else
             {
@@ -49,7 +49,7 @@ public class StageUIManger : UIMangerBase
                 Stars[1] = Root.transform.FindChild("stage_starall/stage_star2").gameObject;
                 Stars[2] = Root.transform.FindChild("stage_starall/stage_star1").gameObject;
                 Root.transform.FindChild("stage_level_txt").GetComponent<UILabel>().text = "level " + index;
-                Lock = Root.transform.FindChild("stage_d" + ((index - 1) % 12 + 1)).gameObject;
+                Lock = Root.transform.FindChild("stage_d" + ((index - 1) % EVERY_PAGE_COUNT + 1)).gameObject;
             }
         }
         /// <summary>
@@ -188,8 +188,8 @@ public class StageUIManger : UIMangerBase
     #region Handler
     public override void init()
     {
-        // Slots are filled page by page: page i, slot j becomes cells[i * 12 + j] and shows level
-        // i * 12 + j + 1. The literal 12 has to stay equal to EVERY_PAGE_COUNT.
+        // Slots are filled page by page: page i, slot j becomes cells[i * EVERY_PAGE_COUNT + j] and
+        // shows level i * EVERY_PAGE_COUNT + j + 1.
         cells = new Cell[ALL_LEVEL_COUNT];
         points = new GameObject[ALL_PAGE_COUNT];
         for (int i = 0; i < ALL_PAGE_COUNT;i++ )
@@ -200,7 +200,7 @@ public class StageUIManger : UIMangerBase
                 // Find returns null and the Cell constructor throws.
                 GameObject root = GameObject.Find("UI Root/Camera/Anchor/stagepanel/stage_groups/stage_group" + (i + 1) + "/stage_C1/stage_level_info" + (j + 1));
                 Cell cell = new Cell(root, i * EVERY_PAGE_COUNT + j + 1);
-                cells[i * 12 + j] = cell; 
+                cells[i * EVERY_PAGE_COUNT + j] = cell; 
             }
         }
         //各种UI
@@ -236,7 +236,7 @@ public class StageUIManger : UIMangerBase
         else
         {
             // Example: unlock 13 gives page 2, and unlock 12 page 1, the page that holds it.
-            currentPage = ((unlock - 1) / 12) + 1;//正好比当前值大1
+            currentPage = ((unlock - 1) / EVERY_PAGE_COUNT) + 1;//正好比当前值大1
         }
         pageScroll.SetPage(currentPage);
         setPage();

@@ -81,7 +81,7 @@ public class SuccessUIManger : UIMangerBase
             case TYPE.result:
                 SoundManager.Instance.PlayingSoundOnce("win");
                 // The next button is hidden on level 60, the last level.
-                result_next.SetActiveRecursively(info.Level < 60);
+                result_next.SetActiveRecursively(info.Level < GameManger.MAX_LEVEL_COUNT);
                 result_reward.text = "+" + base_reward_gold;
                 // The collected flag is written only on the plain result path, not on the star
                 // path.
@@ -111,7 +111,7 @@ public class SuccessUIManger : UIMangerBase
                 // The star animation gets both the full reward and the base reward, so the label
                 // can count from one to the other.
                 UIActionManger.Instance.StartStarSAction(star1, star2, star3, firstClear, star, isFirst, succeed_add_gold, succeed_reward, reward, base_reward_gold);
-                success_next.SetActiveRecursively(info.Level < 60);
+                success_next.SetActiveRecursively(info.Level < GameManger.MAX_LEVEL_COUNT);
                 if (reward_gold == 0)
                 {
                     succeed_add_gold.SetActiveRecursively(false);
@@ -178,7 +178,7 @@ public class SuccessUIManger : UIMangerBase
         #region
         StageInfo self = GameManger.Instance.GetCurrentLevelInfo();
         // After level 60 there is no next level, so this returns to the previous screen.
-        if (self.Level >= 60)
+        if (self.Level >= GameManger.MAX_LEVEL_COUNT)
         {
             DoodleGameUIManager.Instance.Last();
             GameManger.Instance.Back();

@@ -313,13 +313,13 @@ public class TrampolineSwitch : UIMangerBase
 
             if (currentTrampoline == 1)
             {
-                changeTrampoline(0, findTrampoline(15), 15);
+                changeTrampoline(0, findTrampoline(GameManger.TRAMPOLINE_COUNT), GameManger.TRAMPOLINE_COUNT);
             }
             else {
                 changeTrampoline(0, findTrampoline(currentTrampoline - 1), currentTrampoline - 1);
             }
             changeTrampoline(1, findTrampoline(currentTrampoline), currentTrampoline);
-            if (currentTrampoline == 15)
+            if (currentTrampoline == GameManger.TRAMPOLINE_COUNT)
             {
                 changeTrampoline(2, findTrampoline(1), 1);
             }
@@ -359,13 +359,13 @@ public class TrampolineSwitch : UIMangerBase
         {
             if (currentTrampoline == 1)
             {
-                changeTrampoline(0, findTrampoline(15), 15);
+                changeTrampoline(0, findTrampoline(GameManger.TRAMPOLINE_COUNT), GameManger.TRAMPOLINE_COUNT);
             }
             else {
                 changeTrampoline(0, findTrampoline(currentTrampoline - 1), currentTrampoline - 1);
             }
             changeTrampoline(1, findTrampoline(currentTrampoline), currentTrampoline);
-            if (currentTrampoline == 15)
+            if (currentTrampoline == GameManger.TRAMPOLINE_COUNT)
             {
                 changeTrampoline(2, findTrampoline(1), 1);
             }
@@ -500,14 +500,14 @@ public class TrampolineSwitch : UIMangerBase
         if (!panelScroll.isInited || panelScroll.isInAction) return;
 
         currentTrampoline--;
-        currentTrampoline = currentTrampoline == 0 ? 15 : currentTrampoline;
+        currentTrampoline = currentTrampoline == 0 ? GameManger.TRAMPOLINE_COUNT : currentTrampoline;
 
         // After the slide only the recycled page is refilled, with the id left of the new current
         // one.
         panelScroll.LeftScroll(delegate() {
             if (currentTrampoline == 1)
             {
-                changeTrampoline(panelScroll.index, findTrampoline(15), 15);
+                changeTrampoline(panelScroll.index, findTrampoline(GameManger.TRAMPOLINE_COUNT), GameManger.TRAMPOLINE_COUNT);
             }
             else {
                 changeTrampoline(panelScroll.index, findTrampoline(currentTrampoline - 1), currentTrampoline - 1);
@@ -519,11 +519,11 @@ public class TrampolineSwitch : UIMangerBase
         if (!panelScroll.isInited || panelScroll.isInAction) return;
 
         currentTrampoline++;
-        currentTrampoline = currentTrampoline > 15 ? 1 : currentTrampoline;
+        currentTrampoline = currentTrampoline > GameManger.TRAMPOLINE_COUNT ? 1 : currentTrampoline;
 
         // Mirror of LeftScroll: the recycled page gets the id to the right.
         panelScroll.RightScroll(delegate() {
-            if (currentTrampoline == 15)
+            if (currentTrampoline == GameManger.TRAMPOLINE_COUNT)
             {
                 changeTrampoline(panelScroll.index, findTrampoline(1), 1);
             }
