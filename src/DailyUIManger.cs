@@ -165,10 +165,10 @@ public class DailyUIManger : UIMangerBase
                         RewardUIManger.count = daily.reward_num;
                         break;
                     case "trampoline":
-                        TrampolineInfo temp = findTrampoline(daily.reward_id); 
+                        TrampolineInfo trampoline = findTrampoline(daily.reward_id); 
                         // An item already owned is paid out as coins instead; the old_ fields let
                         // the reward screen show what was converted.
-                        if (temp.get)
+                        if (trampoline.get)
                         {
                             GameManger.Instance.AddGold(GameParameter.TRAMPOLINE_TO_GOLD,GameManger.ShoppingType.repeated);
                             RewardUIManger.icon_name = RewardUIManger.gold;
@@ -185,16 +185,16 @@ public class DailyUIManger : UIMangerBase
                             RewardUIManger.reward_id = daily.reward_id;
                             // Ownership is saved at once so a second claim of the same item
                             // becomes the coin conversion.
-                            temp.get = true;
-                            DataManger.Instance.SaveDB(temp);
+                            trampoline.get = true;
+                            DataManger.Instance.SaveDB(trampoline);
                         }
                         
                         break;
                     case "trick":
                         RewardUIManger.icon_name = RewardUIManger.action;
                         RewardUIManger.count = daily.reward_num;
-                        TricksInfo ti=findTrickInfo(daily.reward_id);
-                        if (ti.Get)
+                        TricksInfo trick=findTrickInfo(daily.reward_id);
+                        if (trick.Get)
                         {
                             GameManger.Instance.AddGold(GameParameter.TRICK_TO_GOLD,GameManger.ShoppingType.repeated);
                             RewardUIManger.icon_name = RewardUIManger.gold;
@@ -206,8 +206,8 @@ public class DailyUIManger : UIMangerBase
                         else
                         {
                             RewardUIManger.reward_id = daily.reward_id;
-                            ti.Get = true;
-                            DataManger.Instance.SaveDB(ti);
+                            trick.Get = true;
+                            DataManger.Instance.SaveDB(trick);
 
                         }
                         break;
@@ -229,12 +229,12 @@ public class DailyUIManger : UIMangerBase
     /// </summary>
     DaliyReward findRward(int index)
     {
-        List<DaliyReward> temp=DataManger.Instance.getDBTable<DaliyReward>();
-        for (int i = 0; i < temp.Count; i++)
+        List<DaliyReward> rewards=DataManger.Instance.getDBTable<DaliyReward>();
+        for (int i = 0; i < rewards.Count; i++)
         {
-            if (temp[i].id == index)
+            if (rewards[i].id == index)
             {
-                return temp[i];
+                return rewards[i];
             }
         }
         return null;
@@ -242,12 +242,12 @@ public class DailyUIManger : UIMangerBase
 
     TrampolineInfo findTrampoline(int index)
     {
-        List<TrampolineInfo> temp = DataManger.Instance.getDBTable<TrampolineInfo>();
-        for (int i = 0; i < temp.Count; i++)
+        List<TrampolineInfo> trampolines = DataManger.Instance.getDBTable<TrampolineInfo>();
+        for (int i = 0; i < trampolines.Count; i++)
         {
-            if (temp[i].id == index)
+            if (trampolines[i].id == index)
             {
-                return temp[i];
+                return trampolines[i];
             }
         }
         return null;
@@ -260,12 +260,12 @@ public class DailyUIManger : UIMangerBase
         {
             return null;
         }
-        List<TricksInfo> temp = DataManger.Instance.getDBTable<TricksInfo>();
-        for (int i = 0; i < temp.Count; i++)
+        List<TricksInfo> tricks = DataManger.Instance.getDBTable<TricksInfo>();
+        for (int i = 0; i < tricks.Count; i++)
         {
-            if (temp[i].Number == number)
+            if (tricks[i].Number == number)
             {
-                return temp[i];
+                return tricks[i];
             }
         }
         return null;

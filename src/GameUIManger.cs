@@ -151,9 +151,9 @@ public class GameUIManger : UIMangerBase
 	public override void init()
 	{
 		this.gaming1_hit_info = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_hit_info");
-		GameObject gameObject = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_rightflip_info");
-		this.gaming1_rightflip_info = gameObject.GetComponent<UIWidget>();
-		this.gaming1_rightflip_alpha = gameObject.GetComponent<TweenAlpha>();
+		GameObject rightflipInfo = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_rightflip_info");
+		this.gaming1_rightflip_info = rightflipInfo.GetComponent<UIWidget>();
+		this.gaming1_rightflip_alpha = rightflipInfo.GetComponent<TweenAlpha>();
 		this.gaming1_point_num = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_rightflip_info/gaming1_point_num").GetComponent<UILabel>();
 		this.gaming1_rightflip_txt = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_rightflip_info/gaming1_rightflip_txt").GetComponent<UILabel>();
 		this.press_longer = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_press_longer");
@@ -196,20 +196,20 @@ public class GameUIManger : UIMangerBase
 		this.cell3 = new GameUIManger.Cell[3];
 		for (int j = 0; j < 3; j++)
 		{
-			GameObject sample2 = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container3/action_icon" + (j + 1));
-			this.cell3[j] = new GameUIManger.Cell(sample2);
+			GameObject sample = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container3/action_icon" + (j + 1));
+			this.cell3[j] = new GameUIManger.Cell(sample);
 		}
 		this.cell2 = new GameUIManger.Cell[2];
 		for (int k = 0; k < 2; k++)
 		{
-			GameObject sample3 = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container2/action_icon" + (k + 1));
-			this.cell2[k] = new GameUIManger.Cell(sample3);
+			GameObject sample = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container2/action_icon" + (k + 1));
+			this.cell2[k] = new GameUIManger.Cell(sample);
 		}
 		this.cell1 = new GameUIManger.Cell[1];
 		for (int l = 0; l < 1; l++)
 		{
-			GameObject sample4 = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container1/action_icon" + (l + 1));
-			this.cell1[l] = new GameUIManger.Cell(sample4);
+			GameObject sample = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar/Container1/action_icon" + (l + 1));
+			this.cell1[l] = new GameUIManger.Cell(sample);
 		}
 		this.tricks_root = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_action_bar");
 		this.target_root = GameObject.Find("UI Root/Camera/Anchor/gaming1panel/gaming1_top/gaming1_challenge/gaming1_tiaojian");
@@ -490,7 +490,7 @@ public class GameUIManger : UIMangerBase
 		if (Regex.IsMatch(button_name, "action_icon[1-9]*"))
 		{
 			// 11 is the length of "action_icon", so "action_icon3" gives 3, which maps to list[2].
-			int num = int.Parse(button_name.Substring(11));
+			int slot = int.Parse(button_name.Substring(11));
 			int[] activeTricks = this.getActiveTricks();
 			// Built the same way as in SetTrickGroup (zero ids skipped, order kept), so a slot
 			// number matches the button that shows that trick.
@@ -504,9 +504,9 @@ public class GameUIManger : UIMangerBase
 				}
 			}
 			// Only tricks whose Get flag is set are sent to the player.
-			if (list[num - 1].Get)
+			if (list[slot - 1].Get)
 			{
-				PlayerController.instance.pressActionButton(list[num - 1]);
+				PlayerController.instance.pressActionButton(list[slot - 1]);
 			}
 		}
 	}
@@ -567,9 +567,9 @@ public class GameUIManger : UIMangerBase
 	/// </summary>
 	private void PlayGoldAction(GameObject goldIcon)
 	{
-		TweenScale component = goldIcon.GetComponent<TweenScale>();
-		component.ResetToBeginning();
-		component.enabled = true;
+		TweenScale tween = goldIcon.GetComponent<TweenScale>();
+		tween.ResetToBeginning();
+		tween.enabled = true;
 	}
 
 	public void ShowAddManyGoldAction()
@@ -586,15 +586,15 @@ public class GameUIManger : UIMangerBase
 		this.gold_count.text = string.Empty + gold;
 		if (timeLeft >= 0.0)
 		{
-			int num = (int)timeLeft;
-			this.clock_text.text = ((num >= 10) ? (string.Concat(num)) : ("0" + num));
-			if (num <= 5)
+			int seconds = (int)timeLeft;
+			this.clock_text.text = ((seconds >= 10) ? (string.Concat(seconds)) : ("0" + seconds));
+			if (seconds <= 5)
 			{
 				// Fades from white toward red over the last 5 seconds: 5 gives (1, 1, 1), 2 gives
 				// (1, 0.4, 0.4), 0 gives pure red.
-				this.clock_text.color = new Color(1f, num / 5f, num / 5f, 1f);
+				this.clock_text.color = new Color(1f, seconds / 5f, seconds / 5f, 1f);
 				// Plays once, on the first refresh showing 4 down to 1; 0 does not trigger it.
-				if (this.playTimeoutSound && num <= 4 && num != 0)
+				if (this.playTimeoutSound && seconds <= 4 && seconds != 0)
 				{
 					this.playTimeoutSound = false;
 					SingletonScript<SoundManager>.Instance.PlayingSoundOnce("timeout");
@@ -607,8 +607,8 @@ public class GameUIManger : UIMangerBase
 		}
 		if (goldTimeLeft >= 0.0)
 		{
-			int num2 = (int)goldTimeLeft;
-			this.gold_clock_text.text = ((num2 >= 10) ? (string.Concat(num2)) : ("0" + num2));
+			int goldSeconds = (int)goldTimeLeft;
+			this.gold_clock_text.text = ((goldSeconds >= 10) ? (string.Concat(goldSeconds)) : ("0" + goldSeconds));
 		}
 	}
 
@@ -623,9 +623,9 @@ public class GameUIManger : UIMangerBase
 
 	public void ShowAlphaAcitonMutiply()
 	{
-		TweenAlpha component = this.gold_mutiple.GetComponent<TweenAlpha>();
-		component.ResetToBeginning();
-		component.enabled = true;
+		TweenAlpha tween = this.gold_mutiple.GetComponent<TweenAlpha>();
+		tween.ResetToBeginning();
+		tween.enabled = true;
 	}
 
 	public void HideMutiply()
@@ -732,8 +732,8 @@ public class GameUIManger : UIMangerBase
 			this.target_count.text = "0";
 			this.target_count_all.text = "/" + info.task_1;
 			// Time is shown with one decimal, rounded half away from zero, so 12.25 shows 12.3.
-			double num = Math.Round(time, 1, MidpointRounding.AwayFromZero);
-			this.time_left.text = string.Concat(num);
+			double shownTime = Math.Round(time, 1, MidpointRounding.AwayFromZero);
+			this.time_left.text = string.Concat(shownTime);
 			this.jump_left.text = string.Concat(allJumpCount);
 			this.tricks_left.text = string.Concat(allTrickCount);
 			this.gold_count_challenge.text = string.Concat(0);
@@ -761,14 +761,14 @@ public class GameUIManger : UIMangerBase
 		this.target_progress.relativeSize.x = Mathf.Min(0.763f * task1 / alltask1, 0.763f);
 		if (timeLeft >= 0.0)
 		{
-			double num = Math.Round(timeLeft, 1, MidpointRounding.AwayFromZero);
-			this.time_left.text = string.Concat(num);
+			double shownTime = Math.Round(timeLeft, 1, MidpointRounding.AwayFromZero);
+			this.time_left.text = string.Concat(shownTime);
 			// Same red fade and once-only timeout sound as refreshForFast, but on the value
 			// rounded to one decimal.
-			if (num <= 5.0)
+			if (shownTime <= 5.0)
 			{
-				this.time_left.color = new Color(1f, (float)num / 5f, (float)num / 5f, 1f);
-				if (this.playTimeoutSound && num <= 4.0 && num != 0.0)
+				this.time_left.color = new Color(1f, (float)shownTime / 5f, (float)shownTime / 5f, 1f);
+				if (this.playTimeoutSound && shownTime <= 4.0 && shownTime != 0.0)
 				{
 					this.playTimeoutSound = false;
 					SingletonScript<SoundManager>.Instance.PlayingSoundOnce("timeout");
@@ -861,13 +861,13 @@ public class GameUIManger : UIMangerBase
 			}
 			if (!string.IsNullOrEmpty(config))
 			{
-				string[] array = config.Split(new char[]
+				string[] data = config.Split(new char[]
 				{
 					'#'
 				});
 				// Enum.Parse accepts either a member name such as "step" or a number such as "5".
-				this.TType = (GameUIManger.TaskType)Enum.Parse(typeof(GameUIManger.TaskType), array[0]);
-				this.Count = int.Parse(array[1]);
+				this.TType = (GameUIManger.TaskType)Enum.Parse(typeof(GameUIManger.TaskType), data[0]);
+				this.Count = int.Parse(data[1]);
 			}
 		}
 

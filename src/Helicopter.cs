@@ -8,7 +8,7 @@ public class Helicopter : MonoBehaviour {
 
     private bool isInPlaying = false;
     private const float maxSpeed = 20;
-    private const float maxSoundPirch = 2;
+    private const float maxSoundPitch = 2;
     private const float minSoundPitch = 0.3f;
     const float maxTime = 10;
 
@@ -38,7 +38,7 @@ public class Helicopter : MonoBehaviour {
             if (isStart)
             {
                 speed = Mathf.Lerp(10, maxSpeed, (float)(time / maxTime));
-                pitch = Mathf.Lerp(1.1f, maxSoundPirch, (float)(time / maxTime));
+                pitch = Mathf.Lerp(1.1f, maxSoundPitch, (float)(time / maxTime));
                 propeller.transform.Rotate(Vector3.up, speed);
                 sound.pitch = pitch;
                 time += Time.deltaTime;
@@ -49,7 +49,7 @@ public class Helicopter : MonoBehaviour {
                 // After warm-up time sweeps between 0 and 10 and back, so speed cycles between 0
                 // and 20 and pitch between 0.3 and 2.0.
                 speed = Mathf.Lerp(0, maxSpeed, (float)(time / maxTime));
-                pitch = Mathf.Lerp(minSoundPitch, maxSoundPirch, (float)(time / maxTime));
+                pitch = Mathf.Lerp(minSoundPitch, maxSoundPitch, (float)(time / maxTime));
                 propeller.transform.Rotate(Vector3.up, speed);
                 sound.pitch = pitch;
                 if (isFlip)

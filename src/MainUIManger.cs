@@ -148,12 +148,12 @@ public class MainUIManger : UIMangerBase
 		
 		int star_reward = SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.starReward);
 		
-		List<StarInfo> list2 = SingletonScript<DataManger>.Instance.getDBTable<StarInfo>();
+		List<StarInfo> starInfos = SingletonScript<DataManger>.Instance.getDBTable<StarInfo>();
 		
 		int index = 0;
-		for(; index < list2.Count; index++)
+		for(; index < starInfos.Count; index++)
 		{
-			if(list2[index].star_count > star_count)
+			if(starInfos[index].star_count > star_count)
 			{
 				break;	
 			}

@@ -140,8 +140,8 @@ public class PauseUIManger : UIMangerBase
 				
 				// Scene, trampoline and character goals count as done when that item is the one
 				// currently selected. A null lookup result would throw when its name is read.
-				SceneInfo first = SingletonScript<DataHelper>.Instance.FindScene(task.Count);
-				des.text = describes[(int)task.TType].Replace("$",first.name);
+				SceneInfo scene = SingletonScript<DataHelper>.Instance.FindScene(task.Count);
+				des.text = describes[(int)task.TType].Replace("$",scene.name);
 				
 				if(SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentScene) == task.Count)
 				{
@@ -155,8 +155,8 @@ public class PauseUIManger : UIMangerBase
 				
 				break;
 			case GameUIManger.TaskType.tra:
-				TrampolineInfo second = SingletonScript<DataHelper>.Instance.FindTrampoline(task.Count);
-				des.text = describes[(int)task.TType].Replace("$",second.name);
+				TrampolineInfo trampoline = SingletonScript<DataHelper>.Instance.FindTrampoline(task.Count);
+				des.text = describes[(int)task.TType].Replace("$",trampoline.name);
 				
 				if(SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentTrampoline) == task.Count)
 				{
@@ -168,8 +168,8 @@ public class PauseUIManger : UIMangerBase
 				
 				break;
 			case GameUIManger.TaskType.cha:
-				RoleInfo third = SingletonScript<DataHelper>.Instance.FindPlayer(task.Count);
-				des.text = describes[(int)task.TType].Replace("$",third.name);
+				RoleInfo role = SingletonScript<DataHelper>.Instance.FindPlayer(task.Count);
+				des.text = describes[(int)task.TType].Replace("$",role.name);
 				
 				
 				if(SingletonScript<DataManger>.Instance.getInt(DataManger.DataType.currentCharacter) == task.Count)

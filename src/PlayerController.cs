@@ -546,8 +546,8 @@ public class PlayerController : MonoBehaviour
                 // A held trick multiplies the normal score by TrickTimes, or by 2 when no trick
                 // info is set. Gold is truncated to int. Example: oneTurn 1.5 with Value 3 gives 4.
                 realScoreForTurns = oneTurn * SingletonScript<GameManger>.Instance.SCROE_FOR_NORMAL * (currentTrickInfo == null ? 2f : currentTrickInfo.TrickTimes) * SingletonScript<GameManger>.Instance.SCROE_FOR_EVERY_TURN;
-                int temp = (int)(currentTrickInfo == null ? 2f * oneTurn : currentTrickInfo.Value * oneTurn);
-                SingletonScript<GameManger>.Instance.GetCurrentGameModel().AddGold(temp);
+                int gold = (int)(currentTrickInfo == null ? 2f * oneTurn : currentTrickInfo.Value * oneTurn);
+                SingletonScript<GameManger>.Instance.GetCurrentGameModel().AddGold(gold);
             }
             else
             {
@@ -577,21 +577,21 @@ public class PlayerController : MonoBehaviour
     /// </summary>
     private float getTurn()
     {
-        float temp = angle / 200;
-        float databits = temp - (int)temp;
-        if (databits > 0.4f && databits < 0.6f)
+        float turn = angle / 200;
+        float fraction = turn - (int)turn;
+        if (fraction > 0.4f && fraction < 0.6f)
         {
-            temp = (int)temp + 0.5f;
+            turn = (int)turn + 0.5f;
         }
-        else if (databits >= 0.6f)
+        else if (fraction >= 0.6f)
         {
-            temp = (int)temp + 1f;
+            turn = (int)turn + 1f;
         }
         else
         {
-            temp = (int)temp;
+            turn = (int)turn;
         }
-        return temp;
+        return turn;
     }
 
     private void initAngle()
@@ -847,17 +847,17 @@ public class PlayerController : MonoBehaviour
 
     private void setGravity(bool newValue)
     {
-        foreach (Rigidbody temp in bodys)
+        foreach (Rigidbody body in bodys)
         {
-            temp.useGravity = newValue;
+            body.useGravity = newValue;
         }
     }
 
     private void setkinematic(bool newValue)
     {
-        foreach (Rigidbody temp in bodys)
+        foreach (Rigidbody body in bodys)
         {
-            temp.isKinematic = newValue;
+            body.isKinematic = newValue;
         }
     }
 
@@ -870,9 +870,9 @@ public class PlayerController : MonoBehaviour
         // neither bounce again nor re-enter the trampoline state.
         if (canJumpUp)
         {
-            foreach (Rigidbody temp in bodys)
+            foreach (Rigidbody body in bodys)
             {
-                temp.AddForce(new Vector3(0, jump_force, 0), ForceMode.Impulse);
+                body.AddForce(new Vector3(0, jump_force, 0), ForceMode.Impulse);
             }
             StartCoroutine(clock());
             isInTrampoline = false;
@@ -899,11 +899,11 @@ public class PlayerController : MonoBehaviour
 
     public void addForceEveryTime()
     {
-        foreach (Rigidbody temp in bodys)
+        foreach (Rigidbody body in bodys)
         {
             // Time.deltaTime inside FixedUpdate is the fixed step, so this adds 30 × step of
             // upward velocity per physics tick while on the trampoline.
-            temp.AddForce(new Vector3(0, 30f * Time.deltaTime, 0), ForceMode.VelocityChange);
+            body.AddForce(new Vector3(0, 30f * Time.deltaTime, 0), ForceMode.VelocityChange);
         }
     }
 
@@ -1010,10 +1010,10 @@ public class PlayerController : MonoBehaviour
 
         player.transform.position = new Vector3(100, 0, 0);
         setGravity(false);
-        foreach (Rigidbody temp in bodys)
+        foreach (Rigidbody body in bodys)
         {
-            temp.velocity = Vector3.zero;
-            temp.angularVelocity = Vector3.zero;
+            body.velocity = Vector3.zero;
+            body.angularVelocity = Vector3.zero;
         }
     }
 

@@ -371,9 +371,9 @@ public class RoleSwitch : UIMangerBase {
                     upgrade_ability_text.gameObject.SetActiveRecursively(true);
                     // orderCol holds one '#'-separated code per level, and entry Level-1 names the
                     // ability gained next, e.g. "1#3#2" at level 2 gives ROTATION.
-                    string[] str = role.orderCol.Split('#');
+                    string[] rank = role.orderCol.Split('#');
 
-                    switch (str[role.Level - 1])
+                    switch (rank[role.Level - 1])
                     {
                         case "1":
                             upgrade_ability_text.text = "NEXT LEVEL: HEIGHT + " + role.Range;

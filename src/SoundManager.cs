@@ -76,13 +76,13 @@ public class SoundManager : SingletonScript<SoundManager>
             return;
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName]) as AudioSource;
-            if (auido.isPlaying)
+            AudioSource source = (allSounds[_soundName]) as AudioSource;
+            if (source.isPlaying)
             {
                 return;
             }
-            auido.loop = true;
-            auido.Play();
+            source.loop = true;
+            source.Play();
         }
     }
 
@@ -94,8 +94,8 @@ public class SoundManager : SingletonScript<SoundManager>
         }
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName]) as AudioSource;
-            auido.Stop();
+            AudioSource source = (allSounds[_soundName]) as AudioSource;
+            source.Stop();
         }
     }
 
@@ -113,14 +113,14 @@ public class SoundManager : SingletonScript<SoundManager>
             return;
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName]) as AudioSource;
+            AudioSource source = (allSounds[_soundName]) as AudioSource;
             // Restarts the clip from the beginning if it is already playing.
-            if (auido.isPlaying)
+            if (source.isPlaying)
             {
-                auido.Stop();
+                source.Stop();
             }
-            auido.loop = false;
-            auido.Play();
+            source.loop = false;
+            source.Play();
         }
     }
 
@@ -134,13 +134,13 @@ public class SoundManager : SingletonScript<SoundManager>
             return;
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName]) as AudioSource;
-            if (auido.isPlaying)
+            AudioSource source = (allSounds[_soundName]) as AudioSource;
+            if (source.isPlaying)
             {
-                auido.Stop();
+                source.Stop();
             }
-            auido.loop = false;
-            auido.PlayDelayed(delay);
+            source.loop = false;
+            source.PlayDelayed(delay);
         }
     }
 
@@ -152,8 +152,8 @@ public class SoundManager : SingletonScript<SoundManager>
         }
         if (allSounds.Contains(_soundName))
         {
-            AudioSource auido = (allSounds[_soundName] as AudioSource);
-            auido.Stop();
+            AudioSource source = (allSounds[_soundName] as AudioSource);
+            source.Stop();
         }
     }
     /// <summary>
@@ -177,8 +177,8 @@ public class SoundManager : SingletonScript<SoundManager>
             string name = effects[i];
             if (allSounds.Contains(name))
             {
-                AudioSource auido = (allSounds[name] as AudioSource);
-                auido.Play();
+                AudioSource source = (allSounds[name] as AudioSource);
+                source.Play();
             }
         }
         effects.Clear();

@@ -539,12 +539,12 @@ public class StageUIManger : UIMangerBase
 
     private TrampolineInfo findTrampoline(int index)
     {
-        List<TrampolineInfo> Info = DataManger.Instance.getDBTable<TrampolineInfo>();
-        for (int i = 0; i < Info.Count; i++)
+        List<TrampolineInfo> infos = DataManger.Instance.getDBTable<TrampolineInfo>();
+        for (int i = 0; i < infos.Count; i++)
         {
-            if (Info[i].id == index)
+            if (infos[i].id == index)
             {
-                return Info[i];
+                return infos[i];
             }
         }
         return null;

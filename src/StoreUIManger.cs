@@ -32,8 +32,8 @@ public class StoreUIManger : UIMangerBase
         {
             // The last character of the button name is a 1-based product slot, and Purchase takes
             // it 0-based, so only nine products can be addressed.
-            int level = int.Parse(button_name.Substring(button_name.Length - 1));
-            DoodlePlatform.Purchase(level - 1);
+            int slot = int.Parse(button_name.Substring(button_name.Length - 1));
+            DoodlePlatform.Purchase(slot - 1);
         } 
     }
     #endregion

@@ -253,12 +253,12 @@ public class SuccessUIManger : UIMangerBase
     }
     private TrampolineInfo findTrampoline(int index)
     {
-        List<TrampolineInfo> Info = DataManger.Instance.getDBTable<TrampolineInfo>();
-        for (int i = 0; i < Info.Count; i++)
+        List<TrampolineInfo> infos = DataManger.Instance.getDBTable<TrampolineInfo>();
+        for (int i = 0; i < infos.Count; i++)
         {
-            if (Info[i].id == index)
+            if (infos[i].id == index)
             {
-                return Info[i];
+                return infos[i];
             }
         }
         return null;
@@ -286,12 +286,12 @@ public class SuccessUIManger : UIMangerBase
     /// <returns></returns>
     private StageInfo findLevel(int index)
     {
-        List<StageInfo> Info = DataManger.Instance.getDBTable<StageInfo>();      
-        for (int i = 0; i < Info.Count; i++)
+        List<StageInfo> infos = DataManger.Instance.getDBTable<StageInfo>();      
+        for (int i = 0; i < infos.Count; i++)
         {
-            if (Info[i].Level == index)
+            if (infos[i].Level == index)
             {
-                return Info[i];
+                return infos[i];
             }
         }
         return null;
@@ -364,20 +364,20 @@ public class SuccessUIManger : UIMangerBase
                 break;
             //下一关
             case "success_next":
-                StageInfo info1 = GameManger.Instance.GetCurrentLevelInfo();
+                StageInfo currentInfo = GameManger.Instance.GetCurrentLevelInfo();
                 // The next level is looked up before checkNext, which may leave this screen.
-                StageInfo info2 = findLevel(info1.Level + 1);
+                StageInfo nextInfo = findLevel(currentInfo.Level + 1);
                 if (checkNext())
                 {
-                    if (info2 != null)
+                    if (nextInfo != null)
                     {
                         int energyNum = DataManger.Instance.getInt(DataManger.DataType.energy);
-                        if (info2.energy <= energyNum)
+                        if (nextInfo.energy <= energyNum)
                         {
-                            GameManger.Instance.UseEnergy(info2.energy);
+                            GameManger.Instance.UseEnergy(nextInfo.energy);
                             PlayerController.instance.Stop();
                             List<StageInfo> stageInfos = DataManger.Instance.getDBTable<StageInfo>();
-                            int nextIndex = info1.Level + 1;
+                            int nextIndex = currentInfo.Level + 1;
                             // stageInfos is the unsorted table, and indexing by nextIndex - 1
                             // assumes its rows are stored in level order.
                             if (nextIndex <= stageInfos.Count)
