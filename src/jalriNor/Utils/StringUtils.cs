@@ -8,14 +8,12 @@ namespace jalriNor.Utils
     {
         public static String OnlyLetter(String str)
         {
-            String str1 = Regex.Replace(str, @"[^a-zA-Z]", "");
-            return str1;
+            return Regex.Replace(str, @"[^a-zA-Z]", "");
         }
 
         public static int OnlyInteger(String str)
         {
-            String str1 = Regex.Replace(str, @"[^0-9]", "");
-            return int.Parse(str1);
+            return int.Parse(Regex.Replace(str, @"[^0-9]", ""));
         }
 
         public static Boolean IsInteger(String str)
@@ -74,8 +72,7 @@ namespace jalriNor.Utils
 
         public static String Name(String str)
         {
-            String str1 = Regex.Replace(str, @"[^a-zA-Z0-9]\s$", "").Trim();
-            return str1;
+            return Regex.Replace(str, @"[^a-zA-Z0-9]\s$", "").Trim();
         }
 
         public static Boolean IsChinese(String str)
@@ -104,9 +101,9 @@ namespace jalriNor.Utils
         {
             TimeSpan ts = new TimeSpan(0, 0, time);
 
-            String str1 = ts.TotalMinutes >= 10 ? (int)ts.TotalMinutes + "" : "0" + ts.Minutes;
-            String str2 = ts.Seconds >= 10 ? ts.Seconds + "" : "0" + ts.Seconds;
-            return str1 + ":" + str2;
+            String minutes = ts.TotalMinutes >= 10 ? (int)ts.TotalMinutes + "" : "0" + ts.Minutes;
+            String seconds = ts.Seconds >= 10 ? ts.Seconds + "" : "0" + ts.Seconds;
+            return minutes + ":" + seconds;
 
         }
 

@@ -94,8 +94,7 @@ namespace jalriNor.Unity.GameObjects
 
                     if (go.name.Equals(name))
                     {
-                        gameObject = go;
-                        return gameObject;
+                        return go;
                     }
                 }
                 catch (Exception e)
